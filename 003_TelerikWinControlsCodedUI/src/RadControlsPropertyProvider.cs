@@ -288,6 +288,8 @@ namespace Telerik.WinControls.CodedUI
                                 Keyboard.SendKeys(propertyValue.ToString());
                             }
                         }
+                        else
+                            uiTestControlCopy.SetProperty(propertyName, propertyValue);
                     }
                     else
                         GetCopiedControl(uiTestControl).SetProperty(propertyName, propertyValue);

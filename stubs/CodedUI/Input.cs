@@ -1,0 +1,84 @@
+// Stand-in for the Coded UI engine's input (Microsoft.VisualStudio.TestTools.UITesting Mouse and Keyboard):
+// a click goes to the live WinForms control and gives it the keyboard; keys edit that control's text.
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Input;
+
+namespace Microsoft.VisualStudio.TestTools.UITesting
+{
+    public static class Mouse
+    {
+        public static void Click(UITestControl control)
+        {
+            Click(control.Find());
+        }
+
+        public static void Click(Point screenCoordinate)
+        {
+            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Bounds.Contains(screenCoordinate));
+            if (form == null)
+                return;
+            Control target = form;
+            Control child;
+            while ((child = target.GetChildAtPoint(target.PointToClient(screenCoordinate))) != null)
+                target = child;
+            Click(target);
+        }
+
+        private static void Click(Control control)
+        {
+            control.Focus();
+            Keyboard.Target = control;
+            IButtonControl button = control as IButtonControl;
+            if (button != null)
+                button.PerformClick();
+            else
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+    }
+
+    public static class Keyboard
+    {
+        /// <summary>The control the last click went to; keys go there.</summary>
+        internal static Control Target { get; set; }
+
+        public static void SendKeys(string text)
+        {
+            SendKeys(text, ModifierKeys.None);
+        }
+
+        public static void SendKeys(string text, ModifierKeys modifierKeys)
+        {
+            TextBoxBase box = Target as TextBoxBase;
+            if (box == null)
+            {
+                if (Target != null && !text.StartsWith("{"))
+                    Target.Text += text;
+                return;
+            }
+            bool shift = (modifierKeys & ModifierKeys.Shift) != 0;
+            int anchor = box.SelectionStart;
+            switch (text)
+            {
+                case "{Home}":
+                    box.Select(0, shift ? anchor + box.SelectionLength : 0);
+                    break;
+                case "{End}":
+                    box.Select(shift ? anchor : box.TextLength, shift ? box.TextLength - anchor : 0);
+                    break;
+                case "{Delete}":
+                    if (box.SelectionLength == 0 && box.SelectionStart < box.TextLength)
+                        box.Select(box.SelectionStart, 1);
+                    box.SelectedText = string.Empty;
+                    break;
+                default:
+                    box.SelectedText = text;
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,126 @@
+// Stand-in for the VS-extension framework (area: wizard engine): what a wizard runs in (project,
+// host, configuration, target framework, log).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using EnvDTE;
+using Telerik.VSX.Helpers;
+using Telerik.VSX.Internal.ProjectManagement;
+using Telerik.VSX.WizardEngine.Helpers;
+
+namespace Telerik.VSX.WizardEngine
+{
+    public class LogService
+    {
+        public LogService()
+        {
+            this.Messages = new List<string>();
+        }
+
+        public List<string> Messages { get; private set; }
+
+        public void Reset()
+        {
+            this.Messages.Clear();
+        }
+    }
+
+    public abstract class WizardContext
+    {
+        private readonly Version targetFramework;
+        private ConfigurationBase configuration;
+        private ProductInfo productInfo;
+
+        protected WizardContext(IProjectWrap project, IServiceProvider serviceProvider, Version targetFramework)
+        {
+            this.Project = project;
+            this.ServiceProvider = serviceProvider;
+            this.targetFramework = targetFramework;
+            this.LogService = new LogService();
+        }
+
+        public IProjectWrap Project { get; private set; }
+
+        public IServiceProvider ServiceProvider { get; private set; }
+
+        public LogService LogService { get; private set; }
+
+        public DTE DTE
+        {
+            get { return this.ServiceProvider.GetService(typeof(DTE)) as DTE; }
+        }
+
+        public ConfigurationBase Configuration
+        {
+            get
+            {
+                if (this.configuration == null)
+                {
+                    this.configuration = this.CreateConfiguration();
+                }
+
+                return this.configuration;
+            }
+        }
+
+        public ProductInfo ProductInfo
+        {
+            get
+            {
+                if (this.productInfo == null)
+                {
+                    this.productInfo = this.GetProductInfo();
+                }
+
+                return this.productInfo;
+            }
+        }
+
+        public Version GetTargetFramework()
+        {
+            if (this.targetFramework != null)
+            {
+                return this.targetFramework;
+            }
+
+            throw new NotImplementedException("stand-in: filled by issue 6");
+        }
+
+        public string GetSolutionDirectory()
+        {
+            return Path.GetDirectoryName(this.DTE.Solution.FullName);
+        }
+
+        protected abstract ConfigurationBase CreateConfiguration();
+
+        protected abstract ProductInfo GetProductInfo();
+    }
+}
+
+namespace Telerik.VSX.WizardEngine.Helpers
+{
+    public interface IAdvancedWizardContext
+    {
+        IProjectWrap Project { get; }
+
+        DTE DTE { get; }
+    }
+}
+
+namespace Telerik.VSX.WizardFramework
+{
+    using Telerik.VSX.WizardEngine;
+
+    public abstract class WizardContextUIComponentsBase : WizardContext, IAdvancedWizardContext
+    {
+        protected WizardContextUIComponentsBase(IProjectWrap project, IServiceProvider serviceProvider)
+            : this(project, serviceProvider, null)
+        {
+        }
+
+        protected WizardContextUIComponentsBase(IProjectWrap project, IServiceProvider serviceProvider, Version targetFramework)
+            : base(project, serviceProvider, targetFramework)
+        {
+        }
+    }
+}
