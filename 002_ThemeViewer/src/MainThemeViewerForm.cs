@@ -120,7 +120,7 @@ public class MainThemeViewerForm : System.Windows.Forms.Form
         splashForm.StartPosition = FormStartPosition.CenterScreen;
         splashForm.Controls.Add(splashLabel);
         splashForm.Show();
-        splashForm.Refresh();
+        Application.DoEvents();
     }
 
     protected override void OnShown(EventArgs e)

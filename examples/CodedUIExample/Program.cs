@@ -64,8 +64,8 @@ namespace CodedUIExample
             Console.WriteLine("radListControl1: {0}, ItemsCount {1}, ItemHeight {2}, AutoSizeItems {3}, SelectedIndex {4}, SelectedValue '{5}'",
                 list.ControlType, list.ItemsCount, list.ItemHeight, list.AutoSizeItems, list.SelectedIndex, list.SelectedValue);
             list.SelectedIndex = 2;
-            Console.WriteLine("SelectedIndex set to 2 through the wrapper; the form's list has {0} ('{1}')",
-                ((ListBox)Find(demoForm, "radListControl1")).SelectedIndex, list.SelectedValue);
+            Console.WriteLine("SelectedIndex set to 2 through the wrapper; the form's list has {0}, the wrapper reads {1}",
+                ((ListBox)Find(demoForm, "radListControl1")).SelectedIndex, list.SelectedIndex);
             Console.WriteLine("Property for a SetValue action on the list: {0}; descriptor of ItemsCount: {1}",
                 provider.GetPropertyForAction(list, new SetValueAction(null, 0)), provider.GetPropertyDescriptor(list, "ItemsCount").DataType.Name);
 

@@ -27,7 +27,7 @@ namespace VisualStudio.StandIn
         }
     }
 
-    public class DTEStandIn : DTE2
+    public class DTEStandIn : DTE2, Microsoft.VisualStudio.OLE.Interop.IServiceProvider
     {
         private readonly List<ExecutedCommand> executedCommands = new List<ExecutedCommand>();
 
@@ -68,6 +68,19 @@ namespace VisualStudio.StandIn
         public void ExecuteCommand(string CommandName, string CommandArgs = "")
         {
             this.executedCommands.Add(new ExecutedCommand(CommandName, CommandArgs));
+        }
+
+        /// <summary>As the automation object of a template run, the DTE serves itself (SID_SDTE) to the Shell's service provider.</summary>
+        public int QueryService(ref Guid guidService, ref Guid riid, out IntPtr ppvObject)
+        {
+            ppvObject = IntPtr.Zero;
+            if (guidService != typeof(DTE).GUID)
+            {
+                return unchecked((int)0x80004002);
+            }
+
+            ppvObject = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this);
+            return 0;
         }
 
         /// <summary>Selects the given projects in Solution Explorer (none clears the selection).</summary>

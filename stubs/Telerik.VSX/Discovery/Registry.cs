@@ -15,9 +15,39 @@ namespace Telerik.VSX.Helpers
 {
     public class Registry
     {
+        public const string InstallDirValueName = "InstallDir";
+
+        /// <summary>
+        /// The install folders of a product: the "InstallDir" value of each subkey (one per
+        /// installation) of SOFTWARE\Telerik\productKeyName, the user's entries before the machine's.
+        /// </summary>
         protected static List<string> GetInstallDirsForKey(string productKeyName)
         {
-            throw new NotImplementedException("stand-in: filled by issue 5");
+            var dirs = new List<string>();
+            foreach (var root in new[] { Microsoft.Win32.Registry.CurrentUser, Microsoft.Win32.Registry.LocalMachine })
+            {
+                using (var productKey = root.OpenSubKey(Installation.InstallationRegistry.ProductsKeyPath + "\\" + productKeyName))
+                {
+                    if (productKey == null)
+                    {
+                        continue;
+                    }
+
+                    foreach (var name in productKey.GetSubKeyNames())
+                    {
+                        using (var installKey = productKey.OpenSubKey(name))
+                        {
+                            var dir = installKey == null ? null : installKey.GetValue(InstallDirValueName) as string;
+                            if (!string.IsNullOrEmpty(dir) && !dirs.Contains(dir))
+                            {
+                                dirs.Add(dir);
+                            }
+                        }
+                    }
+                }
+            }
+
+            return dirs;
         }
 
         public static bool CheckVisualStudioToolboxItems(string dteVersion, string fullAssemblyName)

@@ -19,9 +19,42 @@ namespace Telerik.VSX.ProjectListing
 
         protected abstract ProjectAssemblyReferenceBase GetMainAssemblyReference(IProjectWrapUIComponents projectWrap);
 
+        /// <summary>
+        /// Whether a project of the solution references the product's main assembly and targets a
+        /// framework from minTargetFramework to maxTargetFramework (both included).
+        /// </summary>
         public bool CheckIfProjectsExist(Version minTargetFramework, Version maxTargetFramework)
         {
-            throw new NotImplementedException("stand-in: filled by issue 5");
+            foreach (Project project in this.Solution.Projects)
+            {
+                var projectWrap = this.GetProjectWrap(project);
+                if (projectWrap == null || this.GetMainAssemblyReference(projectWrap) == null)
+                {
+                    continue;
+                }
+
+                var targetFramework = GetTargetFramework(project);
+                if (targetFramework != null && targetFramework >= minTargetFramework && targetFramework <= maxTargetFramework)
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        /// <summary>The "TargetFramework" property: the major version in the high word, the minor in the low.</summary>
+        internal static Version GetTargetFramework(Project project)
+        {
+            try
+            {
+                uint value = Convert.ToUInt32(project.Properties.Item("TargetFramework").Value);
+                return new Version((int)(value >> 16), (int)(value & 0xFFFF));
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
         }
     }
 }

@@ -1,7 +1,9 @@
 // Stand-in for the VS-extension framework (area: projects): a Visual Studio project as the tools
 // see it (references, project type guids, output type), read from the DTE project.
 using System;
+using System.Linq;
 using EnvDTE;
+using Telerik.VSX.Internal;
 using Telerik.VSX.Internal.ProjectManagement;
 using VSLangProj;
 
@@ -27,9 +29,15 @@ namespace Telerik.VSX.ProjectManagement
             get { return this.GetAssemblyReference(this.TelerikControlsAssemblyName) != null; }
         }
 
+        /// <summary>The controls reference resolves to an assembly file that exists.</summary>
         public bool IsTelerikReferenceValid
         {
-            get { throw new NotImplementedException("stand-in: filled by issue 5"); }
+            get
+            {
+                var reference = this.GetAssemblyReference(this.TelerikControlsAssemblyName);
+                var assembly = reference == null ? null : reference.GetAssemblyReference();
+                return assembly != null && assembly.Type == AssemblyWrapType.Path && System.IO.File.Exists(assembly.LoadInformation);
+            }
         }
 
         public ProjectAssemblyReferenceBase GetAssemblyReference(string assemblyName)
@@ -51,9 +59,20 @@ namespace Telerik.VSX.ProjectManagement
             return null;
         }
 
+        /// <summary>The guid is the project's kind or one of its "ProjectTypeGuids" (flavors).</summary>
         public bool CheckIsProjectOfType(string projectTypeGuid)
         {
-            throw new NotImplementedException("stand-in: filled by issue 5");
+            string guids = this.DteProject.Kind;
+            try
+            {
+                guids += ";" + Convert.ToString(this.DteProject.Properties.Item("ProjectTypeGuids").Value);
+            }
+            catch (ArgumentException)
+            {
+                // A project without flavors has only its kind.
+            }
+
+            return guids.Split(';').Any(guid => string.Equals(guid.Trim(), projectTypeGuid, StringComparison.OrdinalIgnoreCase));
         }
 
         protected virtual void ResetReferenceDependencies()

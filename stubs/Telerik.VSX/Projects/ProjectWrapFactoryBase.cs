@@ -26,9 +26,24 @@ namespace Telerik.VSX.ProjectManagement
             return this.GetForFirstSelectedProject(serviceProvider.GetService(typeof(DTE)) as DTE);
         }
 
+        /// <summary>The first selected project, or the project of the first selected item; null when none.</summary>
         public T GetForFirstSelectedProject(DTE dte)
         {
-            throw new NotImplementedException("stand-in: filled by issue 5");
+            if (dte == null || dte.SelectedItems == null)
+            {
+                return null;
+            }
+
+            foreach (SelectedItem item in dte.SelectedItems)
+            {
+                var project = item.Project ?? (item.ProjectItem == null ? null : item.ProjectItem.ContainingProject);
+                if (project != null)
+                {
+                    return this.GetForProject(project);
+                }
+            }
+
+            return null;
         }
     }
 }

@@ -1,6 +1,11 @@
 // Stand-in for the VS-extension framework (area: settings): the user settings a product keeps
-// (values stored per user under their ids), and the attribute describing one on the options page.
+// (values stored per user under their ids in one file), and the attribute describing one on the
+// options page.
 using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 
 namespace Telerik.VSX.UserSettings
 {
@@ -14,14 +19,62 @@ namespace Telerik.VSX.UserSettings
 
         public abstract bool ShouldUseInternalBuilds { get; set; }
 
-        protected T GetValue<T>(string settingId, T defaultValue)
+        private static readonly object FileLock = new object();
+
+        /// <summary>The user's settings file (a "setting" element with an "id" attribute per value).</summary>
+        public static string SettingsFilePath
         {
-            throw new NotImplementedException("stand-in: filled by issue 5");
+            get { return Path.Combine(SettingsFolder, "UserSettings.xml"); }
         }
 
-        protected void SetValue<T>(string settingId, T value)
+        internal static string SettingsFolder
         {
-            throw new NotImplementedException("stand-in: filled by issue 5");
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Telerik", "VSX"); }
+        }
+
+        /// <summary>The local file the update check reads the latest versions from.</summary>
+        public virtual string UpdateFeedPath
+        {
+            get { return this.GetValue<string>("UpdateFeedPath", Path.Combine(SettingsFolder, "UpdateFeed.txt")); }
+            set { this.SetValue("UpdateFeedPath", value); }
+        }
+
+        /// <summary>The stored value of the setting, or defaultValue when it was never stored.</summary>
+        protected internal T GetValue<T>(string settingId, T defaultValue)
+        {
+            lock (FileLock)
+            {
+                var setting = FindSetting(LoadSettings(), settingId);
+                return setting == null ? defaultValue : (T)TypeDescriptor.GetConverter(typeof(T)).ConvertFromInvariantString(setting.Value);
+            }
+        }
+
+        protected internal void SetValue<T>(string settingId, T value)
+        {
+            lock (FileLock)
+            {
+                var document = LoadSettings();
+                var setting = FindSetting(document, settingId);
+                if (setting == null)
+                {
+                    setting = new XElement("setting", new XAttribute("id", settingId));
+                    document.Root.Add(setting);
+                }
+
+                setting.Value = TypeDescriptor.GetConverter(typeof(T)).ConvertToInvariantString(value) ?? string.Empty;
+                Directory.CreateDirectory(SettingsFolder);
+                document.Save(SettingsFilePath);
+            }
+        }
+
+        private static XDocument LoadSettings()
+        {
+            return File.Exists(SettingsFilePath) ? XDocument.Load(SettingsFilePath) : new XDocument(new XElement("settings"));
+        }
+
+        private static XElement FindSetting(XDocument document, string settingId)
+        {
+            return document.Root.Elements("setting").FirstOrDefault(e => (string)e.Attribute("id") == settingId);
         }
     }
 

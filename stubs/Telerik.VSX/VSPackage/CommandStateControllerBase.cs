@@ -3,6 +3,7 @@
 using System;
 using EnvDTE;
 using Microsoft.VisualStudio.Shell;
+using Telerik.VSX.Internal;
 using Telerik.VSX.ProjectListing;
 
 namespace Telerik.VSX.CommandStateResolving
@@ -20,9 +21,11 @@ namespace Telerik.VSX.CommandStateResolving
 
         protected abstract ProjectSearcher GetProjectSearcher(Solution solution);
 
+        /// <summary>The upgrade is offered while a project of the solution uses the product, on any supported framework.</summary>
         protected CommandState GetUpgradeMainCommandState(Solution solution)
         {
-            throw new NotImplementedException("stand-in: filled by issue 7");
+            bool projectsExist = this.GetProjectSearcher(solution).CheckIfProjectsExist(TargetFrameworkConstants.Net20Version, TargetFrameworkConstants.NetMaximumSupportedVersion);
+            return new CommandState { Enabled = projectsExist, Visible = projectsExist };
         }
 
         public void UpdateCommandState(OleMenuCommand menuCommand, DTE dte)

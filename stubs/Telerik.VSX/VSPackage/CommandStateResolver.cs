@@ -15,9 +15,36 @@ namespace Telerik.VSX.CommandStateResolving
 
         protected IProjectWrapUIComponents Project { get; private set; }
 
+        /// <summary>
+        /// A new project can always be made; conversion is for projects without the controls;
+        /// configure and upgrade for projects with them; the form templates for supported projects.
+        /// A command that does not apply is hidden.
+        /// </summary>
         public virtual CommandState GetCommandState(CommandType commandType)
         {
-            throw new NotImplementedException("stand-in: filled by issue 7");
+            bool applies;
+            if (commandType == CommandType.CreateNewMain)
+            {
+                applies = true;
+            }
+            else if (commandType == CommandType.ConvertMain || commandType == CommandType.ConvertContext)
+            {
+                applies = !this.Project.HasTelerikReference;
+            }
+            else if (commandType == CommandType.ConfigureMain || commandType == CommandType.ConfigureContext || commandType == CommandType.UpgradeContext)
+            {
+                applies = this.Project.HasTelerikReference;
+            }
+            else if (commandType == CommandType.CreateScenarioMain || commandType == CommandType.CreateScenarioContext)
+            {
+                applies = this.Project.IsSupportedProject;
+            }
+            else
+            {
+                return new CommandState { Enabled = false, Visible = false };
+            }
+
+            return new CommandState { Enabled = applies, Visible = applies };
         }
     }
 

@@ -1,7 +1,9 @@
 // Stand-in for the VS-extension framework (area: VS package): the package Visual Studio sites; it
 // hands services on to the host, and on start makes its parts through the product's overrides.
 using System;
+using System.ComponentModel.Design;
 using EnvDTE;
+using Microsoft.VisualStudio.Shell;
 using Telerik.VSX.CommandStateResolving;
 using Telerik.VSX.Helpers;
 using Telerik.VSX.ProjectConfiguration;
@@ -12,6 +14,11 @@ namespace Telerik.VSX.VSPackage
     public abstract class PackageBase : IServiceProvider
     {
         private IServiceProvider site;
+        private StreamlinedProjectConfiguration projectConfiguration;
+        private CommandStateControllerBase commandStateController;
+        private ICommandExecutor commandExecutor;
+        private ProjectSearcher projectSearcher;
+        private UpgradeAvailabilityMonitor upgradeAvailabilityMonitor;
 
         protected abstract Type UserSettingsType { get; }
 
@@ -60,9 +67,46 @@ namespace Telerik.VSX.VSPackage
             return this.site == null ? null : this.site.GetService(serviceType);
         }
 
+        /// <summary>
+        /// Makes the package's parts through the product's overrides, runs the update check and adds
+        /// one command per value of CommandsType, in the main command set, to the host's command
+        /// service: invoking it runs the executor, querying its status runs the state controller.
+        /// </summary>
         protected virtual void Initialize()
         {
-            throw new NotImplementedException("stand-in: filled by issue 7");
+            this.projectConfiguration = this.CreateStreamlinedProjectConfiguration();
+            this.commandStateController = this.CreateCommandStateController();
+            this.commandExecutor = this.CreateCommandExecutor();
+            this.projectSearcher = this.GetProjectSearcher();
+            if (this.ShowNotifications)
+            {
+                this.upgradeAvailabilityMonitor = this.GetUpgradeAvailabilityMonitor();
+            }
+
+            this.GetUpdateCheckLauncher().CheckForUpdates(this);
+
+            var commandService = this.GetService(typeof(IMenuCommandService)) as IMenuCommandService;
+            if (commandService == null)
+            {
+                return;
+            }
+
+            foreach (object value in Enum.GetValues(this.CommandsType))
+            {
+                var command = new OleMenuCommand(this.OnCommandInvoked, new CommandID(this.MainCmdSet, Convert.ToInt32(value)));
+                command.BeforeQueryStatus += this.OnBeforeQueryStatus;
+                commandService.AddCommand(command);
+            }
+        }
+
+        private void OnCommandInvoked(object sender, EventArgs e)
+        {
+            this.commandExecutor.Execute((uint)((MenuCommand)sender).CommandID.ID);
+        }
+
+        private void OnBeforeQueryStatus(object sender, EventArgs e)
+        {
+            this.commandStateController.UpdateCommandState((OleMenuCommand)sender, this.Dte);
         }
     }
 }

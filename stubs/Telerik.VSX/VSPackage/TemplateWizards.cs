@@ -45,28 +45,41 @@ namespace Telerik.VSX.VSPackage
     {
         protected abstract string ProductCode { get; }
 
+        private string templatePath;
+
         protected DiscontinuousProjectConfiguration NewProjectConfigurator { get; set; }
 
+        /// <summary>
+        /// The template run hands the DTE as automation object and the template's path first among
+        /// the custom parameters; the product's configurator is made for the template's target
+        /// framework, on the Shell's service provider over the DTE.
+        /// </summary>
         public override void RunStarted(object automationObject, Dictionary<string, string> replacementsDictionary, WizardRunKind runKind, object[] customParams)
         {
-            throw new NotImplementedException("stand-in: filled by issue 7");
+            this.templatePath = customParams != null && customParams.Length > 0 ? customParams[0] as string : null;
+            var serviceProvider = new ServiceProvider((Microsoft.VisualStudio.OLE.Interop.IServiceProvider)automationObject);
+            var targetFramework = new Version(replacementsDictionary["$targetframeworkversion$"]);
+            this.NewProjectConfigurator = this.GetNewProjectConfigurator(serviceProvider, targetFramework, replacementsDictionary);
         }
 
         protected abstract DiscontinuousProjectConfiguration GetNewProjectConfigurator(ServiceProvider serviceProvider, Version targetFramework, Dictionary<string, string> replacementsDictionary);
 
         protected abstract Project GetCreatedProject();
 
+        /// <summary>The template path as the template run gave it.</summary>
         protected virtual string GetTemplatePath()
         {
-            throw new NotImplementedException("stand-in: filled by issue 7");
+            return this.templatePath;
         }
     }
 
     public abstract class ItemTemplateWizardBase : WizardBase
     {
+        /// <summary>The product's scenario manager runs on the Shell's service provider over the DTE.</summary>
         public override void RunStarted(object automationObject, Dictionary<string, string> replacementsDictionary, WizardRunKind runKind, object[] customParams)
         {
-            throw new NotImplementedException("stand-in: filled by issue 7");
+            var serviceProvider = new ServiceProvider((Microsoft.VisualStudio.OLE.Interop.IServiceProvider)automationObject);
+            this.LaunchScenarioManager(serviceProvider, replacementsDictionary);
         }
 
         protected abstract void LaunchScenarioManager(ServiceProvider serviceProvider, Dictionary<string, string> replacementsDictionary);
