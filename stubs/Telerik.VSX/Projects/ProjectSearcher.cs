@@ -1,6 +1,7 @@
 // Stand-in for the VS-extension framework (area: projects): looks through the projects of a
 // solution for those using the product.
 using System;
+using System.Collections.Generic;
 using EnvDTE;
 using Telerik.VSX.Internal.ProjectManagement;
 
@@ -25,6 +26,16 @@ namespace Telerik.VSX.ProjectListing
         /// </summary>
         public bool CheckIfProjectsExist(Version minTargetFramework, Version maxTargetFramework)
         {
+            return this.GetProjects(minTargetFramework, maxTargetFramework).Count > 0;
+        }
+
+        /// <summary>
+        /// The projects of the solution that reference the product's main assembly and target a
+        /// framework from minTargetFramework to maxTargetFramework (both included).
+        /// </summary>
+        public IList<IProjectWrapUIComponents> GetProjects(Version minTargetFramework, Version maxTargetFramework)
+        {
+            var projects = new List<IProjectWrapUIComponents>();
             foreach (Project project in this.Solution.Projects)
             {
                 var projectWrap = this.GetProjectWrap(project);
@@ -36,11 +47,11 @@ namespace Telerik.VSX.ProjectListing
                 var targetFramework = GetTargetFramework(project);
                 if (targetFramework != null && targetFramework >= minTargetFramework && targetFramework <= maxTargetFramework)
                 {
-                    return true;
+                    projects.Add(projectWrap);
                 }
             }
 
-            return false;
+            return projects;
         }
 
         /// <summary>The "TargetFramework" property: the major version in the high word, the minor in the low.</summary>

@@ -1,6 +1,7 @@
 // Stand-in for the VS-extension framework (area: wizard engine): the folders of a product's
-// scenario definitions (the rest of ConfigurationBase is in Settings/ConfigurationBase.cs).
-using System;
+// scenario definitions, under Scenarios beside the product's assembly (the rest of
+// ConfigurationBase is in Settings/ConfigurationBase.cs).
+using System.IO;
 
 namespace Telerik.VSX
 {
@@ -13,18 +14,36 @@ namespace Telerik.VSX
         public string Upgrade { get; set; }
 
         public string NewProject { get; set; }
+
+        public string Toolbox { get; set; }
     }
 
     public abstract partial class ConfigurationBase
     {
+        /// <summary>The Scenarios folder beside the assembly of the product's configuration.</summary>
+        public string ScenariosFolderPath
+        {
+            get { return Path.Combine(Path.GetDirectoryName(this.GetType().Assembly.Location), "Scenarios"); }
+        }
+
         public string ControlScenariosFolderPath
         {
-            get { throw new NotImplementedException("stand-in: filled by issue 6"); }
+            get { return Path.Combine(this.ScenariosFolderPath, "Controls"); }
         }
 
         public ProjectManagementFolders ProjectManagementFolders
         {
-            get { throw new NotImplementedException("stand-in: filled by issue 6"); }
+            get
+            {
+                return new ProjectManagementFolders
+                {
+                    Configure = Path.Combine(this.ScenariosFolderPath, "Configure"),
+                    Convert = Path.Combine(this.ScenariosFolderPath, "Convert"),
+                    Upgrade = Path.Combine(this.ScenariosFolderPath, "Upgrade"),
+                    NewProject = Path.Combine(this.ScenariosFolderPath, "NewProject"),
+                    Toolbox = Path.Combine(this.ScenariosFolderPath, "Toolbox")
+                };
+            }
         }
     }
 }

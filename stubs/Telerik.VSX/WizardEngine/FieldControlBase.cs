@@ -1,6 +1,7 @@
 // Stand-in for the VS-extension framework (area: wizard engine): the field controls of a wizard
 // page (plain WinForms controls with their models), their definition and their validation.
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Telerik.VSX.WizardEngine;
 using Telerik.VSX.WizardEngine.Configuration;
@@ -9,9 +10,39 @@ using Telerik.WizardFramework;
 
 namespace Telerik.VSX.WizardEngine.Configuration
 {
-    /// <summary>A field as a scenario definition declares it.</summary>
+    /// <summary>
+    /// A field as a scenario definition declares it: the key of the value it shows and sets
+    /// (Name), its control's type (Type), its caption (Label) and the other arguments it reads.
+    /// </summary>
     public class FieldInfo
     {
+        public FieldInfo(IDictionary<string, string> arguments)
+        {
+            this.Arguments = arguments;
+        }
+
+        public IDictionary<string, string> Arguments { get; private set; }
+
+        public string Name
+        {
+            get { return this.GetArgument("Name", null); }
+        }
+
+        public string TypeName
+        {
+            get { return this.GetArgument("Type", null); }
+        }
+
+        public string Label
+        {
+            get { return this.GetArgument("Label", this.Name); }
+        }
+
+        public string GetArgument(string name, string defaultValue)
+        {
+            string value;
+            return this.Arguments.TryGetValue(name, out value) ? value : defaultValue;
+        }
     }
 }
 
@@ -66,9 +97,27 @@ namespace Telerik.VSX.WizardEngine.Controls
         {
         }
 
+        /// <summary>The value the field gives under that key (its own key is FieldInfo.Name).</summary>
         public virtual object GetPropertyValue(string propertyName)
         {
-            throw new NotImplementedException("stand-in: filled by issue 6");
+            throw new ArgumentException("The field " + this.FieldInfo.Name + " gives no value " + propertyName + ".");
+        }
+
+        /// <summary>The keys of the values the field gives to the wizard: its Name and those its Gives argument lists.</summary>
+        public IEnumerable<string> GetPropertyNames()
+        {
+            yield return this.FieldInfo.Name;
+            foreach (var name in this.FieldInfo.GetArgument("Gives", string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                yield return name;
+            }
+        }
+
+        /// <summary>The wizard's value of that key, or null.</summary>
+        protected object GetValue(string key)
+        {
+            PropertyData data;
+            return key != null && this.PropertyValues != null && this.PropertyValues.TryGetValue(key, out data) ? data.Value : null;
         }
 
         public virtual ValidationResult Validate()

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using EnvDTE;
 using Telerik.VSX.Helpers;
+using Telerik.VSX.Internal;
 using Telerik.VSX.Internal.ProjectManagement;
 using Telerik.VSX.WizardEngine.Helpers;
 
@@ -39,7 +40,7 @@ namespace Telerik.VSX.WizardEngine
             this.LogService = new LogService();
         }
 
-        public IProjectWrap Project { get; private set; }
+        public IProjectWrap Project { get; internal set; }
 
         public IServiceProvider ServiceProvider { get; private set; }
 
@@ -83,7 +84,13 @@ namespace Telerik.VSX.WizardEngine
                 return this.targetFramework;
             }
 
-            throw new NotImplementedException("stand-in: filled by issue 6");
+            // The project's framework; with no project, the newest the tools know.
+            if (this.Project == null || this.Project.DteProject == null)
+            {
+                return TargetFrameworkConstants.NetMaximumSupportedVersion;
+            }
+
+            return Telerik.VSX.ProjectListing.ProjectSearcher.GetTargetFramework(this.Project.DteProject) ?? TargetFrameworkConstants.NetMaximumSupportedVersion;
         }
 
         public string GetSolutionDirectory()

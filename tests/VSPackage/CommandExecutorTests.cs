@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Linq;
+using EnvDTE;
+using Telerik.WinControls.VSPackage;
+using Tests.VSX;
+using VisualStudio.StandIn;
+using Xunit;
+using Name = Telerik.WinControls.VSPackage.CommandIds.CommandName;
+
+namespace Tests.VSPackage
+{
+    [Collection("Distributions")]
+    public class CommandExecutorTests
+    {
+        private readonly DTEStandIn dte = new DTEStandIn("17.0");
+
+        private CommandExecutor CreateExecutor()
+        {
+            return new CommandExecutor(new DteServices(this.dte));
+        }
+
+        [Theory]
+        [InlineData((uint)Name.CreateProject, @"File.NewProject Telerik\Telerik C# Windows Forms Application")]
+        [InlineData((uint)Name.AddRadForm, @"Project.AddNewItem Root\Telerik RadForm")]
+        [InlineData((uint)Name.AddRadFormContext, @"Project.AddNewItem Root\Telerik RadForm")]
+        [InlineData((uint)Name.AddRadRibbonForm, @"Project.AddNewItem Root\Telerik RadRibbonForm")]
+        [InlineData((uint)Name.AddRadRibbonFormContext, @"Project.AddNewItem Root\Telerik RadRibbonForm")]
+        [InlineData((uint)Name.AddShapedForm, @"Project.AddNewItem Root\Telerik ShapedForm")]
+        [InlineData((uint)Name.AddShapedFormContext, @"Project.AddNewItem Root\Telerik ShapedForm")]
+        [InlineData((uint)Name.AddRadAboutBox, @"Project.AddNewItem Root\Telerik RadAboutBox")]
+        [InlineData((uint)Name.AddRadAboutBoxContext, @"Project.AddNewItem Root\Telerik RadAboutBox")]
+        public void TemplateCommandsOpenVisualStudiosDialogOnTheirTemplate(uint id, string request)
+        {
+            this.CreateExecutor().Execute(id);
+
+            Assert.Equal(new[] { request }, this.dte.ExecutedCommands.Select(c => c.ToString()));
+        }
+
+        [Fact]
+        public void AnUnknownIdDoesNothing()
+        {
+            this.CreateExecutor().Execute(0x9999);
+
+            Assert.Empty(this.dte.ExecutedCommands);
+        }
+
+        [Fact]
+        public void StyleBuilderStartsFromBesideTheSelectedProjectsDistribution()
+        {
+            using (var distribution = new FakeDistribution("1.0.0.0"))
+            {
+                // A script in the style builder's place leaves a file behind when it runs.
+                string styleBuilder = Path.Combine(Path.GetDirectoryName(distribution.BinAssembly), "VisualStyleBuilder.exe");
+                File.WriteAllText(styleBuilder, "#!/bin/sh\ntouch \"$0.started\"\n");
+                System.Diagnostics.Process.Start("chmod", "+x \"" + styleBuilder + "\"").WaitForExit();
+                ProjectStandIn project = this.dte.Solution.AddProject(ProjectStandIn.WinFormsApplication("StyledApp", distribution.InstallDir));
+                project.VSProject.References.Add(distribution.BinAssembly);
+                this.dte.SelectProjects(project);
+
+                this.CreateExecutor().Execute((uint)Name.LaunchStyleBuilder);
+
+                for (int i = 0; i < 50 && !File.Exists(styleBuilder + ".started"); i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+
+                Assert.True(File.Exists(styleBuilder + ".started"));
+            }
+        }
+    }
+
+    /// <summary>The host's services: the DTE only.</summary>
+    internal class DteServices : IServiceProvider
+    {
+        private readonly DTE dte;
+
+        public DteServices(DTE dte)
+        {
+            this.dte = dte;
+        }
+
+        public object GetService(Type serviceType)
+        {
+            return serviceType == typeof(DTE) ? this.dte : null;
+        }
+    }
+}
