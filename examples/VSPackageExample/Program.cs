@@ -71,6 +71,7 @@ namespace VSPackageExample
             // application on an older version of the controls.
             dte = new DTEStandIn("17.0");
             string solutionDir = Path.Combine(root, "Solution");
+            dte.Solution.Create(solutionDir, "Example");
             ProjectStandIn app = dte.Solution.AddProject(ProjectStandIn.WinFormsApplication("WinFormsApp", Path.Combine(solutionDir, "WinFormsApp")));
             app.VSProject.References.Add(Path.Combine(bin40, "Telerik.WinControls.dll"));
             ProjectStandIn library = dte.Solution.AddProject(ProjectStandIn.ClassLibrary("ClassLib", Path.Combine(solutionDir, "ClassLib")));
@@ -91,25 +92,19 @@ namespace VSPackageExample
             var driver = new WindowDriver();
             PrintStates(app, library);
 
+            ProjectStandIn utilities = dte.Solution.AddProject(ProjectStandIn.ClassLibrary("Utilities", Path.Combine(solutionDir, "Utilities")));
+            Project[] candidates = { app, library, utilities };
             Console.WriteLine();
-            Console.WriteLine("Invoking each command (with the first selection that enables it):");
-            foreach (var command in Commands)
-            {
-                Project selection = new Project[] { app, library }.FirstOrDefault(p => Query(command.Value, p).Enabled);
-                dte.SelectProjects(selection == null ? new Project[0] : new[] { selection });
-                Invoke(command.Key, command.Value, selection);
-            }
-
+            Console.WriteLine("Invoking each command but the wizards', as a user would, with the first project that enables it:");
+            InvokeCommands(candidates, false);
             Console.WriteLine();
-            Console.WriteLine("Invoking an unknown command id 0x9999:");
-            Invoke("(unknown)", 0x9999, null);
-
-            Console.WriteLine();
-            Console.WriteLine("Opening the solution:");
+            Console.WriteLine("Opening the solution (the upgrade monitor looks at its projects):");
             try
             {
+                dte.Solution.Close();
                 dte.Solution.Open(Path.Combine(solutionDir, "Example.sln"));
                 Console.WriteLine("  opened; windows: {0}", driver.TakeLog());
+                Console.WriteLine("    LegacyApp now references: {0}", TelerikReferences(legacy));
             }
             catch (Exception ex)
             {
@@ -117,8 +112,32 @@ namespace VSPackageExample
             }
 
             Console.WriteLine();
+            Console.WriteLine("Invoking the wizards' commands:");
+            InvokeCommands(candidates, true);
+
+            Console.WriteLine();
+            Console.WriteLine("Invoking an unknown command id 0x9999:");
+            Invoke("(unknown)", 0x9999, null);
+
+            Console.WriteLine();
             RunTemplateWizards(app);
             driver.Stop();
+        }
+
+        static void InvokeCommands(Project[] candidates, bool wizards)
+        {
+            foreach (var command in Commands.Where(c => wizards == (c.Key.StartsWith("Convert") || c.Key.StartsWith("Configure") || c.Key.StartsWith("Upgrade"))))
+            {
+                Project selection = candidates.FirstOrDefault(p => Query(command.Value, p).Enabled);
+                if (selection == null)
+                {
+                    Console.WriteLine("  {0,-26} enabled for no project; not invoked", command.Key);
+                    continue;
+                }
+
+                dte.SelectProjects(selection);
+                Invoke(command.Key, command.Value, selection);
+            }
         }
 
         static void PrintStates(Project app, Project library)
@@ -168,6 +187,10 @@ namespace VSPackageExample
             var requests = dte.ExecutedCommands.Skip(executed).Select(c => c.ToString()).ToList();
             Console.WriteLine("  {0,-26} [{1}] {2}; DTE commands: {3}; windows: {4}", name, selection == null ? "no project" : selection.Name, outcome,
                 requests.Count == 0 ? "none" : string.Join(", ", requests), log.TakeLog());
+            if (selection != null && !requests.Any())
+            {
+                Console.WriteLine("    {0} now references: {1}", selection.Name, TelerikReferences(selection));
+            }
         }
 
         static void RunTemplateWizards(ProjectStandIn app)
@@ -201,6 +224,12 @@ namespace VSPackageExample
                 string at = ex.StackTrace.Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l.Contains("ServiceProvider.GetService")) ?? ex.StackTrace.Split('\n')[0].Trim();
                 Console.WriteLine("  {0}: stopped ({1}: {2}) {3}", name, inner.GetType().Name, inner.Message, at);
             }
+        }
+
+        static string TelerikReferences(Project project)
+        {
+            return string.Join(", ", ((ProjectStandIn)project).VSProject.References.Cast<VSLangProj.Reference>()
+                .Where(r => r.Name.StartsWith("Telerik")).Select(r => r.Name + " " + r.Version));
         }
 
         static KeyValuePair<string, int> Cmd(string name, int id)

@@ -1,5 +1,5 @@
 // Stand-in for the Coded UI engine's input (Microsoft.VisualStudio.TestTools.UITesting Mouse and Keyboard):
-// a click goes to the live WinForms control and gives it the keyboard; keys edit that control's text.
+// a click goes to the live WinForms control and gives it the keyboard; keys edit the text box that has it.
 using System;
 using System.Drawing;
 using System.Linq;
@@ -55,11 +55,7 @@ namespace Microsoft.VisualStudio.TestTools.UITesting
         {
             TextBoxBase box = Target as TextBoxBase;
             if (box == null)
-            {
-                if (Target != null && !text.StartsWith("{"))
-                    Target.Text += text;
                 return;
-            }
             bool shift = (modifierKeys & ModifierKeys.Shift) != 0;
             int anchor = box.SelectionStart;
             switch (text)

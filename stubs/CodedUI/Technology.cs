@@ -97,12 +97,8 @@ namespace Microsoft.VisualStudio.TestTools.UITesting
                 case "Name": return Name;
                 case "ControlType": return ControlTypeName;
                 case "ClassName": return control.GetType().Name;
-                case "ControlName": return control.Name;
-                case "AccessibleName": return control.AccessibilityObject.Name;
                 case "AccessibleDescription": return control.AccessibleDescription;
-                default:
-                    var property = control.GetType().GetProperty(propertyName);
-                    return property == null ? null : property.GetValue(control, null);
+                default: return null;
             }
         }
     }

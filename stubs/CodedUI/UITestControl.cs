@@ -82,11 +82,6 @@ namespace Microsoft.VisualStudio.TestTools.UITesting
             property.SetValue(control, ConvertTo(value, property.PropertyType), null);
         }
 
-        public object GetProperty(string propertyName)
-        {
-            return Element.GetPropertyValue(propertyName);
-        }
-
         internal static object ConvertTo(object value, Type type)
         {
             if (value == null || type.IsInstanceOfType(value))

@@ -1,8 +1,5 @@
 // Stand-in for the Coded UI engine's Windows Forms and HTML test controls
 // (Microsoft.VisualStudio.TestTools.UITesting.WinControls and .HtmlControls).
-using System;
-using System.Collections.Generic;
-
 namespace Microsoft.VisualStudio.TestTools.UITesting.WinControls
 {
     public class WinControl : UITestControl
@@ -11,20 +8,9 @@ namespace Microsoft.VisualStudio.TestTools.UITesting.WinControls
         {
         }
 
-        protected override Dictionary<string, bool> GetValidSearchProperties()
-        {
-            Dictionary<string, bool> valid = base.GetValidSearchProperties();
-            valid.Add(PropertyNames.ControlName, true);
-            valid.Add(PropertyNames.AccessibleName, true);
-            return valid;
-        }
-
         public new abstract class PropertyNames : UITestControl.PropertyNames
         {
             protected PropertyNames() { }
-
-            public static readonly string ControlName = "ControlName";
-            public static readonly string AccessibleName = "AccessibleName";
         }
     }
 

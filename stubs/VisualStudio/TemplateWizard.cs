@@ -13,6 +13,11 @@ namespace Microsoft.VisualStudio.TemplateWizard
         AsMultiProject = 3
     }
 
+    /// <summary>Thrown by a custom wizard to cancel the template run.</summary>
+    public class WizardCancelledException : System.Exception
+    {
+    }
+
     /// <summary>The calls a template run makes on a custom wizard.</summary>
     public interface IWizard
     {

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.Design;
 using System.IO;
 using System.Linq;
 using EnvDTE;
@@ -70,7 +71,7 @@ namespace Tests.VSPackage
         }
     }
 
-    /// <summary>The host's services: the DTE only.</summary>
+    /// <summary>The host's services: the DTE and, when given, the menu command service.</summary>
     internal class DteServices : IServiceProvider
     {
         private readonly DTE dte;
@@ -80,9 +81,11 @@ namespace Tests.VSPackage
             this.dte = dte;
         }
 
+        public IMenuCommandService CommandService { get; set; }
+
         public object GetService(Type serviceType)
         {
-            return serviceType == typeof(DTE) ? this.dte : null;
+            return serviceType == typeof(DTE) ? this.dte : serviceType == typeof(IMenuCommandService) ? this.CommandService : null;
         }
     }
 }

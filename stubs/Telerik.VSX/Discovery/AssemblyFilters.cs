@@ -43,9 +43,14 @@ namespace Telerik.VSX.AssemblyDiscovery
 
         public Version TargetFramework { get; private set; }
 
+        /// <summary>
+        /// Old-versioned builds (revision above 100) run anywhere; a new build runs on the
+        /// framework its revision encodes (40 is 4.0) and newer.
+        /// </summary>
         public bool IsAllowed(AssemblyWrap assembly)
         {
-            throw new NotImplementedException("stand-in: filled by issue 6");
+            var version = assembly.AssemblyName.Version;
+            return version == null || version.Revision > 100 || Internal.Helpers.TargetFrameworkVersionConverter.FromRevision(version.Revision) <= this.TargetFramework;
         }
     }
 }

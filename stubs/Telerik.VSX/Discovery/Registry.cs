@@ -50,9 +50,13 @@ namespace Telerik.VSX.Helpers
             return dirs;
         }
 
+        /// <summary>Whether the toolbox installer recorded the assembly for that Visual Studio version.</summary>
         public static bool CheckVisualStudioToolboxItems(string dteVersion, string fullAssemblyName)
         {
-            throw new NotImplementedException("stand-in: filled by issue 6");
+            using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\VisualStudio\" + dteVersion + "\\" + Update.ToolboxInstaller.ToolboxControlsInstallerKeyName + "\\" + fullAssemblyName))
+            {
+                return key != null;
+            }
         }
     }
 }

@@ -52,7 +52,8 @@ namespace Telerik.VSX.VSPackage
         /// <summary>
         /// The template run hands the DTE as automation object and the template's path first among
         /// the custom parameters; the product's configurator is made for the template's target
-        /// framework, on the Shell's service provider over the DTE.
+        /// framework, on the Shell's service provider over the DTE, and shows its wizard before the
+        /// project is made. Cancelling it cancels the template run.
         /// </summary>
         public override void RunStarted(object automationObject, Dictionary<string, string> replacementsDictionary, WizardRunKind runKind, object[] customParams)
         {
@@ -60,6 +61,16 @@ namespace Telerik.VSX.VSPackage
             var serviceProvider = new ServiceProvider((Microsoft.VisualStudio.OLE.Interop.IServiceProvider)automationObject);
             var targetFramework = new Version(replacementsDictionary["$targetframeworkversion$"]);
             this.NewProjectConfigurator = this.GetNewProjectConfigurator(serviceProvider, targetFramework, replacementsDictionary);
+            if (!this.NewProjectConfigurator.LaunchWizard())
+            {
+                throw new WizardCancelledException();
+            }
+        }
+
+        /// <summary>The wizard's choices are applied to the project the template made.</summary>
+        public override void RunFinished()
+        {
+            this.NewProjectConfigurator.ConfigureProject(this.GetCreatedProject());
         }
 
         protected abstract DiscontinuousProjectConfiguration GetNewProjectConfigurator(ServiceProvider serviceProvider, Version targetFramework, Dictionary<string, string> replacementsDictionary);

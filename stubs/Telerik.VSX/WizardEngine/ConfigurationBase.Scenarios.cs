@@ -1,6 +1,7 @@
 // Stand-in for the VS-extension framework (area: wizard engine): the folders of a product's
 // scenario definitions, under Scenarios beside the product's assembly (the rest of
 // ConfigurationBase is in Settings/ConfigurationBase.cs).
+using System;
 using System.IO;
 
 namespace Telerik.VSX
@@ -20,10 +21,10 @@ namespace Telerik.VSX
 
     public abstract partial class ConfigurationBase
     {
-        /// <summary>The Scenarios folder beside the assembly of the product's configuration.</summary>
+        /// <summary>The Scenarios folder beside the assembly of the product's configuration (where it was loaded from, not a shadow copy).</summary>
         public string ScenariosFolderPath
         {
-            get { return Path.Combine(Path.GetDirectoryName(this.GetType().Assembly.Location), "Scenarios"); }
+            get { return Path.Combine(Path.GetDirectoryName(new Uri(this.GetType().Assembly.CodeBase).LocalPath), "Scenarios"); }
         }
 
         public string ControlScenariosFolderPath

@@ -388,6 +388,7 @@ namespace Telerik.VSX.Controls
         {
             this.Height = 120;
             this.Controls.Add(this.distributions);
+            this.distributions.SelectedIndexChanged += (s, e) => this.RaiseSyncNeeded();
         }
 
         public override void Init(IPropertyDataDictionary allPropertyValues, WizardContext context)

@@ -98,7 +98,7 @@ namespace Telerik.VSX.WizardEngine.UI
         /// <summary>Closes the wizard as finished, when the fields of this page are valid.</summary>
         public void Finish()
         {
-            if (this.CollectPage(true))
+            if (this.finishButton.Enabled && this.CollectPage(true))
             {
                 this.DialogResult = DialogResult.OK;
                 this.Close();
