@@ -220,9 +220,10 @@ namespace VSPackageExample
             }
             catch (Exception ex)
             {
-                Exception inner = ex.GetBaseException();
-                string at = ex.StackTrace.Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l.Contains("ServiceProvider.GetService")) ?? ex.StackTrace.Split('\n')[0].Trim();
-                Console.WriteLine("  {0}: stopped ({1}: {2}) {3}", name, inner.GetType().Name, inner.Message, at);
+                // The frames up to the first of the product's own, without their offsets.
+                string[] frames = ex.StackTrace.Split('\n').Select(l => l.Trim().Split(new[] { " (", " [" }, StringSplitOptions.None)[0]).ToArray();
+                int own = Array.FindIndex(frames, f => f.StartsWith("at Telerik.WinControls."));
+                Console.WriteLine("  {0}: stopped, {1}: {2}\n    {3}", name, ex.GetType().Name, ex.Message, string.Join(" <- ", frames.Take(own + 1).Skip(1)));
             }
         }
 

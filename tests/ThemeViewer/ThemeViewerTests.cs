@@ -8,6 +8,9 @@ using Telerik.WinControls.UI;
 using ThemeViewer;
 using Xunit;
 
+// The WinForms tests share one application state (its open forms, its exit); run the tests one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests.ThemeViewer
 {
     public class ThemeViewerTests
@@ -24,24 +27,24 @@ namespace Tests.ThemeViewer
             ThemeResolutionService.ApplicationThemeName = "Before";
             string shownTheme = null;
             bool splashOpen = true;
-            EventHandler onIdle = null;
-            onIdle = (sender, e) =>
+            DateTime deadline = DateTime.Now.AddSeconds(10);
+            Timer poll = new Timer { Interval = 20 };
+            poll.Tick += (sender, e) =>
             {
                 Form main = Application.OpenForms.OfType<MainThemeViewerForm>().FirstOrDefault(f => f.Visible);
-                if (main == null)
-                {
-                    return;
-                }
-
-                Application.Idle -= onIdle;
-                shownTheme = main.Controls["themeNameLabel"].Text;
                 splashOpen = Application.OpenForms.Cast<Form>().Any(f => f.Name == "splashForm");
-                main.Close();
+                if (main != null && (!splashOpen || DateTime.Now > deadline))
+                {
+                    poll.Stop();
+                    shownTheme = main.Controls["themeNameLabel"].Text;
+                    main.Close();
+                }
             };
-            Application.Idle += onIdle;
+            poll.Start();
 
             typeof(MainThemeViewerForm).Assembly.EntryPoint.Invoke(null, new object[] { args });
 
+            poll.Dispose();
             File.Delete(themeFile);
             Assert.Equal("Theme: " + theme, shownTheme);
             Assert.Equal(theme, ThemeResolutionService.ApplicationThemeName);

@@ -5,6 +5,7 @@ using System.Linq;
 using EnvDTE;
 using Telerik.WinControls.VSPackage;
 using Tests.VSX;
+using Tests.VSX.Wizards;
 using VisualStudio.StandIn;
 using Xunit;
 using Name = Telerik.WinControls.VSPackage.CommandIds.CommandName;
@@ -36,6 +37,33 @@ namespace Tests.VSPackage
             this.CreateExecutor().Execute(id);
 
             Assert.Equal(new[] { request }, this.dte.ExecutedCommands.Select(c => c.ToString()));
+        }
+
+        [Theory]
+        [InlineData((uint)Name.ConvertProject, "Project Configuration Wizard", "Choose the distribution the project will use.")]
+        [InlineData((uint)Name.ConvertProjectContext, "Project Configuration Wizard", "Choose the distribution the project will use.")]
+        [InlineData((uint)Name.ConfigureProject, "Project Configuration Wizard", "Choose the distribution the project uses.")]
+        [InlineData((uint)Name.ConfigureProjectContext, "Project Configuration Wizard", "Choose the distribution the project uses.")]
+        [InlineData((uint)Name.UpgradeProject, "Solution Upgrade Wizard", "Choose the distribution and the projects to upgrade.")]
+        [InlineData((uint)Name.UpgradeProjectContext, "Solution Upgrade Wizard", "Choose the distribution and the projects to upgrade.")]
+        [InlineData((uint)Name.LaunchToolboxConfigurator, "Toolbox Configurator", "Choose the distribution whose controls go into the toolbox.")]
+        public void WizardCommandsOpenTheirWizard(uint id, string title, string description)
+        {
+            using (var host = new WizardHost())
+            {
+                host.App.VSProject.References.Add(host.Distribution.Bin40Assembly);
+                string shown = null;
+                using (WizardHost.Drive(form =>
+                {
+                    shown = form.Text + ": " + form.Controls.Find("pageDescription", false).Single().Text;
+                    form.Cancel();
+                }))
+                {
+                    new CommandExecutor(host.Services).Execute(id);
+                }
+
+                Assert.Equal(title + ": " + description, shown);
+            }
         }
 
         [Fact]

@@ -191,7 +191,7 @@ namespace Telerik.VSX.Actions
 
         protected abstract IList<AssemblyWrap> GetToolboxAssemblies(AssemblyWrap mainAssembly, WizardContext wizardContext);
 
-        /// <summary>The assemblies beside the main one that run on the version's target framework, the main one first.</summary>
+        /// <summary>The assemblies beside the main one that run on the version's target framework, the main one first, then by name.</summary>
         protected IList<AssemblyWrap> GetFilteredDistributionToolboxAssemblies(AssemblyWrap mainAssembly, WizardContext wizardContext)
         {
             var filter = new SupportedTargetRuntimeFilter(this.GetTargetFramework(mainAssembly.AssemblyName.Version));
@@ -199,6 +199,7 @@ namespace Telerik.VSX.Actions
                 .Select(file => new AssemblyWrap(file))
                 .Where(assembly => filter.IsAllowed(assembly))
                 .OrderBy(assembly => assembly.AssemblyName.Name == mainAssembly.AssemblyName.Name ? 0 : 1)
+                .ThenBy(assembly => assembly.AssemblyName.Name, StringComparer.OrdinalIgnoreCase)
                 .ToList();
         }
 

@@ -141,7 +141,19 @@ namespace Telerik.VSX.Controls
             this.Height = 120;
             this.Controls.Add(this.projects);
             this.projects.Format += (s, e) => e.Value = ((IProjectWrap)e.ListItem).DteProject.Name;
+            this.projects.ItemCheck += (s, e) =>
+            {
+                this.checkedProjects.Remove(this.projects.Items[e.Index]);
+                if (e.NewValue == CheckState.Checked)
+                {
+                    this.checkedProjects.Add(this.projects.Items[e.Index]);
+                }
+
+                this.RaiseSyncNeeded();
+            };
         }
+
+        private readonly List<object> checkedProjects = new List<object>();
 
         public override void Init(IPropertyDataDictionary allPropertyValues, WizardContext context)
         {
@@ -149,8 +161,10 @@ namespace Telerik.VSX.Controls
             var min = this.GetValue(this.FieldInfo.GetArgument("MinTargetFramework", null)) as Version ?? new Version(0, 0);
             var max = this.GetValue(this.FieldInfo.GetArgument("MaxTargetFramework", null)) as Version ?? new Version(int.MaxValue, 0);
             this.projects.Items.Clear();
+            this.checkedProjects.Clear();
             foreach (var project in this.CreateProjectSearcher(context.DTE.Solution).GetProjects(min, max))
             {
+                this.checkedProjects.Add(project);
                 this.projects.Items.Add(project, true);
             }
         }
@@ -159,7 +173,7 @@ namespace Telerik.VSX.Controls
         {
             if (propertyName == this.FieldInfo.Name)
             {
-                return this.projects.CheckedItems.Cast<IProjectWrap>().ToList();
+                return this.projects.Items.Cast<IProjectWrap>().Where(this.checkedProjects.Contains).ToList();
             }
 
             return base.GetPropertyValue(propertyName);
@@ -184,7 +198,20 @@ namespace Telerik.VSX.Controls
             this.DistributionFactory = distributionFactory;
             this.Height = 160;
             this.Controls.Add(this.assemblies);
+            this.assemblies.ItemCheck += (s, e) =>
+            {
+                string name = (string)this.assemblies.Items[e.Index];
+                this.checkedNames.Remove(name);
+                if (e.NewValue == CheckState.Checked)
+                {
+                    this.checkedNames.Add(name);
+                }
+
+                this.RaiseSyncNeeded();
+            };
         }
+
+        private readonly List<string> checkedNames = new List<string>();
 
         protected DistributionFactory DistributionFactory { get; private set; }
 
@@ -210,7 +237,7 @@ namespace Telerik.VSX.Controls
         {
             if (propertyName == this.FieldInfo.Name)
             {
-                return string.Join(";", this.assemblies.CheckedItems.Cast<string>().ToArray());
+                return string.Join(";", this.assemblies.Items.Cast<string>().Where(this.checkedNames.Contains).ToArray());
             }
 
             return base.GetPropertyValue(propertyName);
@@ -220,6 +247,7 @@ namespace Telerik.VSX.Controls
         {
             var wanted = NameList.Of(this.GetValue(this.FieldInfo.Name));
             this.assemblies.Items.Clear();
+            this.checkedNames.Clear();
             var loadInfo = this.GetValue(this.FieldInfo.GetArgument("Distribution", "MainAssemblyLoadInformation")) as string;
             var distribution = string.IsNullOrEmpty(loadInfo) ? null : this.DistributionFactory.GetDistribution(loadInfo);
             if (distribution == null)
@@ -233,6 +261,11 @@ namespace Telerik.VSX.Controls
                 string name = item.AssemblyWrap.AssemblyName.Name;
                 bool isChecked = name == distribution.RootAssembly.AssemblyName.Name || wanted.Contains(name)
                     || (context.Project != null && context.Project.GetAssemblyReference(name) != null);
+                if (isChecked)
+                {
+                    this.checkedNames.Add(name);
+                }
+
                 this.assemblies.Items.Add(name, isChecked);
             }
         }

@@ -1,6 +1,7 @@
 // Stand-in for the VS-extension framework (area: wizard engine): adding a control scenario (an
 // item template) to the selected project, and the Solution Explorer selection it reads.
 using System;
+using EnvDTE;
 using EnvDTE80;
 using Telerik.VSX.Helpers;
 using Telerik.VSX.Internal.ProjectManagement;
@@ -27,11 +28,18 @@ namespace Telerik.VSX.WizardEngine.ScenarioManagement
     {
     }
 
+    /// <summary>What a control scenario's wizard collects from: its context, scenarios folder and form.</summary>
     public class ScenarioWizardDataCollector : IScenarioWizardDataCollectorBase
     {
+        public WizardContext Context { get; private set; }
+
+        public string ScenariosFolderPath { get; private set; }
+
+        public IWizardUI WizardUI { get; private set; }
+
         public static IScenarioWizardDataCollectorBase Create(WizardContext context, string scenariosFolderPath, IWizardUI wizardUI)
         {
-            throw new NotImplementedException("stand-in: filled by issue 6");
+            return new ScenarioWizardDataCollector { Context = context, ScenariosFolderPath = scenariosFolderPath, WizardUI = wizardUI };
         }
     }
 
@@ -46,14 +54,28 @@ namespace Telerik.VSX.WizardEngine.ScenarioManagement
 
         protected WizardContextUIComponentsBase WizardContext { get; private set; }
 
+        /// <summary>Whether the first selected item is the project or one of its items.</summary>
         protected bool CheckIsSelectedFolderPartOfProject(DTE2 dte, IProjectWrap project)
         {
-            throw new NotImplementedException("stand-in: filled by issue 6");
+            foreach (SelectedItem item in dte.SelectedItems)
+            {
+                var owner = item.Project ?? (item.ProjectItem == null ? null : item.ProjectItem.ContainingProject);
+                return owner == project.DteProject;
+            }
+
+            return false;
         }
 
+        /// <summary>The project's distribution, else the latest installed one; false when there is neither.</summary>
         protected bool TryGetValidMainAssemblyLoadInfo(DistributionRedirectionHelperBase distributionRedirectionHelper, IProjectWrap project, out string mainAssemblyLoadInfo)
         {
-            throw new NotImplementedException("stand-in: filled by issue 6");
+            mainAssemblyLoadInfo = distributionRedirectionHelper.GetMainAssemblyLoadInfo();
+            if (string.IsNullOrEmpty(mainAssemblyLoadInfo))
+            {
+                mainAssemblyLoadInfo = this.GetLatestDistributionMainAssemblyLoadInfo();
+            }
+
+            return !string.IsNullOrEmpty(mainAssemblyLoadInfo);
         }
 
         protected abstract IScenarioWizardDataCollectorBase CreateControlTemplateWizardDataCollector();
@@ -85,12 +107,27 @@ namespace Telerik.VSX.Helpers
 
         public bool ProjectItemSelected
         {
-            get { throw new NotImplementedException("stand-in: filled by issue 6"); }
+            get { return this.GetSelectedProjectItem() != null; }
         }
 
+        /// <summary>The first selected project item, with its "FullPath" property.</summary>
         public ProjectItemWrap SelectedProjectItem
         {
-            get { throw new NotImplementedException("stand-in: filled by issue 6"); }
+            get
+            {
+                var item = this.GetSelectedProjectItem();
+                return item == null ? null : new ProjectItemWrap(item.Properties.Item("FullPath").Value as string);
+            }
+        }
+
+        private EnvDTE.ProjectItem GetSelectedProjectItem()
+        {
+            foreach (EnvDTE.SelectedItem item in this.Dte.SelectedItems)
+            {
+                return item.ProjectItem;
+            }
+
+            return null;
         }
     }
 }

@@ -78,11 +78,15 @@ namespace Telerik.VSX.WizardEngine.UI
         /// <summary>Goes to the next page that shows, when the fields of this one are valid.</summary>
         public void Next()
         {
-            int next = this.FindVisiblePage(this.pageIndex + 1);
-            if (next >= 0 && this.CollectPage(true))
+            int next = this.nextButton.Enabled && this.CollectPage(true) ? this.FindVisiblePage(this.pageIndex + 1) : -1;
+            if (next >= 0)
             {
                 this.history.Push(this.pageIndex);
                 this.ShowPage(next);
+            }
+            else
+            {
+                this.UpdateButtons();
             }
         }
 
@@ -163,6 +167,8 @@ namespace Telerik.VSX.WizardEngine.UI
                 field.PostAddToControls();
             }
 
+            // The page's values count for which pages follow.
+            this.CollectPage(false);
             this.UpdateButtons();
         }
 

@@ -10,7 +10,7 @@ using VisualStudio.StandIn;
 namespace Tests.VSX.Wizards
 {
     /// <summary>
-    /// Visual Studio 15.0 with a saved solution holding a WinForms project, and a distribution
+    /// Visual Studio 15.0 with a solution (outside the distribution's folder) holding a WinForms project, and a distribution
     /// installed in a temporary folder (Bin40: the main assembly, UI and Analytics of version
     /// 2014.3.1104.40; Bin: the main assembly of 2014.3.1104.20). Dispose removes what the toolbox wrote.
     /// </summary>
@@ -18,14 +18,17 @@ namespace Tests.VSX.Wizards
     {
         public const string DteVersion = "15.0";
 
+        /// <summary>The solution's folder (nothing is written there).</summary>
+        public static readonly string SolutionFolder = Path.Combine(Path.GetTempPath(), "WizardSolution");
+
         public WizardHost()
         {
             this.Distribution = new FakeDistribution("2014.3.1104.20", "2014.3.1104.40");
             string bin40 = Path.GetDirectoryName(this.Distribution.Bin40Assembly);
             FakeDistribution.WriteAssembly(bin40, "Telerik.WinControls.UI", "2014.3.1104.40");
             FakeDistribution.WriteAssembly(bin40, "Telerik.WinControls.Analytics", "2014.3.1104.40");
-            this.Dte.Solution.Create(this.Distribution.InstallDir, "Solution");
-            this.App = this.Dte.Solution.AddProject(ProjectStandIn.WinFormsApplication("App", this.Distribution.InstallDir));
+            this.Dte.Solution.Create(SolutionFolder, "Solution");
+            this.App = this.Dte.Solution.AddProject(ProjectStandIn.WinFormsApplication("App", SolutionFolder));
             this.Dte.SelectProjects(this.App);
             this.Services = new DteServiceProvider(this.Dte);
         }
@@ -48,7 +51,7 @@ namespace Tests.VSX.Wizards
             return project.VSProject.References.Cast<VSLangProj.Reference>().Select(r => r.Name + " " + r.Version).ToArray();
         }
 
-        /// <summary>Once the wizard shows, does to it what a user would (from a timer on its loop); records the pages seen.</summary>
+        /// <summary>Once the wizard shows, does to it what a user would (from a timer on its loop); a wizard still open after that is cancelled.</summary>
         public static Timer Drive(Action<WizardForm> steps)
         {
             var timer = new Timer { Interval = 50 };
@@ -59,10 +62,29 @@ namespace Tests.VSX.Wizards
                 {
                     timer.Stop();
                     steps(form);
+                    if (form.Visible)
+                    {
+                        form.Cancel();
+                    }
                 }
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>The first control of that type on the wizard's page.</summary>
+        public static T Find<T>(Control root) where T : Control
+        {
+            foreach (Control child in root.Controls)
+            {
+                var found = child as T ?? Find<T>(child);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+
+            return null;
         }
 
         public static string PageTitle(WizardForm form)
@@ -72,10 +94,9 @@ namespace Tests.VSX.Wizards
 
         public void Dispose()
         {
+            this.Distribution.Dispose();
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Microsoft\VisualStudio\" + DteVersion, false);
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Microsoft\.NETFramework\v4.0\AssemblyFoldersEx\RadControls for WinForms", false);
-            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Microsoft\.NETFramework\v2.0\AssemblyFoldersEx\RadControls for WinForms", false);
-            this.Distribution.Dispose();
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Tests.VSX.Wizards
             using (WizardHost.Drive(form =>
             {
                 form.Next();
-                var assemblies = form.Controls.Find("pageContent", false).Single().Controls.OfType<CheckedListBox>().Single();
+                var assemblies = WizardHost.Find<CheckedListBox>(form);
                 assemblies.SetItemChecked(assemblies.Items.IndexOf("Telerik.WinControls.UI"), true);
                 form.Finish();
             }))
@@ -89,7 +89,7 @@ namespace Tests.VSX.Wizards
                 finished = configurator.LaunchWizard();
             }
 
-            var created = host.Dte.Solution.AddProject(ProjectStandIn.WinFormsApplication("Created", host.Distribution.InstallDir));
+            var created = host.Dte.Solution.AddProject(ProjectStandIn.WinFormsApplication("Created", WizardHost.SolutionFolder));
             configurator.ConfigureProject(created);
 
             Assert.True(finished);
