@@ -117,6 +117,7 @@ namespace Telerik.WinControls.UI
         {
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.BackColor = Color.White;
+            this.AccessibleRole = AccessibleRole.PageTabList;
         }
 
         public PageViewMode ViewMode { get; set; }
