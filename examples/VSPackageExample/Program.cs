@@ -265,6 +265,7 @@ namespace VSPackageExample
         private readonly Timer timer = new Timer { Interval = 400 };
         private readonly List<string> log = new List<string>();
         private readonly HashSet<Form> seen = new HashSet<Form>();
+        private readonly HashSet<Form> finishing = new HashSet<Form>();
 
         public WindowDriver()
         {
@@ -299,6 +300,14 @@ namespace VSPackageExample
                 List<Button> buttons = AllControls(form).OfType<Button>().Where(b => b.Visible && b.Enabled).ToList();
                 Button button = buttons.FirstOrDefault(b => Is(b, "Yes")) ?? buttons.FirstOrDefault(b => Is(b, "Finish"))
                     ?? buttons.FirstOrDefault(b => Is(b, "Next")) ?? buttons.FirstOrDefault(b => Is(b, "OK"));
+                if (button != null && Is(button, "Finish") && !this.finishing.Add(form))
+                {
+                    // Finish did not close the wizard: tell what the page says and cancel, as a user would.
+                    string error = string.Join(" ", AllControls(form).OfType<Label>().Where(l => l.Name == "pageError" && l.Text.Length > 0).Select(l => l.Text));
+                    this.log.Add("page says '" + error + "'");
+                    button = buttons.FirstOrDefault(b => Is(b, "Cancel"));
+                }
+
                 if (button != null)
                 {
                     this.log.Add("'" + button.Text.Replace("&", "") + "' clicked");
