@@ -17,7 +17,7 @@ namespace VisualStudio.StandIn
         private readonly List<ProjectItemStandIn> list = new List<ProjectItemStandIn>();
         private readonly ProjectStandIn project;
 
-        /// <summary>The items under parent (the project or a folder item), in folder.</summary>
+        /// <summary>The items under parent (the project or a folder item), in folder; with no project, items outside any project.</summary>
         public ProjectItemsStandIn(object parent, ProjectStandIn project)
         {
             this.Parent = parent;
@@ -26,7 +26,7 @@ namespace VisualStudio.StandIn
 
         public object Parent { get; private set; }
         public Project ContainingProject { get { return this.project; } }
-        public DTE DTE { get { return this.project.DTE; } }
+        public DTE DTE { get { return this.project?.DTE; } }
         public int Count { get { return this.list.Count; } }
         public string Kind { get { return PhysicalFolderKind; } }
 

@@ -45,7 +45,7 @@ namespace Telerik.VSX.WizardEngine.ScenarioManagement
 
     public abstract class ScenarioManager
     {
-        protected const string generalExceptionMessageFormat = "Unable to add the scenario: {1}{0}";
+        protected static readonly string generalExceptionMessageFormat = "Unable to add the scenario: {1}" + Environment.NewLine + "{0}";
 
         protected ScenarioManager(WizardContextUIComponentsBase wizardContext)
         {
