@@ -265,7 +265,7 @@ namespace VSPackageExample
         private readonly Timer timer = new Timer { Interval = 400 };
         private readonly List<string> log = new List<string>();
         private readonly HashSet<Form> seen = new HashSet<Form>();
-        private readonly HashSet<Form> finishing = new HashSet<Form>();
+        private readonly Dictionary<Form, int> clicks = new Dictionary<Form, int>();
 
         public WindowDriver()
         {
@@ -300,9 +300,12 @@ namespace VSPackageExample
                 List<Button> buttons = AllControls(form).OfType<Button>().Where(b => b.Visible && b.Enabled).ToList();
                 Button button = buttons.FirstOrDefault(b => Is(b, "Yes")) ?? buttons.FirstOrDefault(b => Is(b, "Finish"))
                     ?? buttons.FirstOrDefault(b => Is(b, "Next")) ?? buttons.FirstOrDefault(b => Is(b, "OK"));
-                if (button != null && Is(button, "Finish") && !this.finishing.Add(form))
+                int clicks;
+                this.clicks.TryGetValue(form, out clicks);
+                this.clicks[form] = ++clicks;
+                if (clicks > 10)
                 {
-                    // Finish did not close the wizard: tell what the page says and cancel, as a user would.
+                    // The wizard does not get to its end: tell what the page says and cancel, as a user would.
                     string error = string.Join(" ", AllControls(form).OfType<Label>().Where(l => l.Name == "pageError" && l.Text.Length > 0).Select(l => l.Text));
                     this.log.Add("page says '" + error + "'");
                     button = buttons.FirstOrDefault(b => Is(b, "Cancel"));
@@ -310,11 +313,25 @@ namespace VSPackageExample
 
                 if (button != null)
                 {
-                    this.log.Add("'" + button.Text.Replace("&", "") + "' clicked");
+                    this.Log("'" + button.Text.Replace("&", "") + "' clicked");
                     button.PerformClick();
                     return;
                 }
             }
+        }
+
+        /// <summary>Logs the entry; the same entry again only counts up.</summary>
+        private void Log(string entry)
+        {
+            string last = this.log.Count == 0 ? null : this.log[this.log.Count - 1];
+            int times = 1;
+            if (last != null && last.StartsWith(entry) && (last == entry || last.EndsWith(" times")))
+            {
+                times = last == entry ? 2 : int.Parse(last.Substring(entry.Length).Trim().Split(' ')[0]) + 1;
+                this.log.RemoveAt(this.log.Count - 1);
+            }
+
+            this.log.Add(times == 1 ? entry : entry + " " + times + " times");
         }
 
         private static bool Is(Button button, string text)

@@ -77,7 +77,7 @@ namespace Tests.VSPackage
         [Fact]
         public void StyleBuilderStartsFromBesideTheSelectedProjectsDistribution()
         {
-            using (var distribution = new FakeDistribution("1.0.0.0"))
+            using (var distribution = new FakeDistribution("3.1.4.40"))
             {
                 // A script in the style builder's place leaves a file behind when it runs.
                 string styleBuilder = Path.Combine(Path.GetDirectoryName(distribution.BinAssembly), "VisualStyleBuilder.exe");

@@ -113,7 +113,7 @@ namespace Tests.VSPackage
         [InlineData(false)]
         public void StyleBuilderIsOfferedWhenFoundBesideTheReferencedDistribution(bool installed)
         {
-            using (var distribution = new FakeDistribution("1.0.0.0"))
+            using (var distribution = new FakeDistribution("3.1.4.40"))
             {
                 if (installed)
                 {
