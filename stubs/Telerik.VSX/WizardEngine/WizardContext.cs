@@ -95,7 +95,9 @@ namespace Telerik.VSX.WizardEngine
 
         public string GetSolutionDirectory()
         {
-            return Path.GetDirectoryName(this.DTE.Solution.FullName);
+            // An unsaved solution has no file name and so no directory.
+            string fullName = this.DTE.Solution.FullName;
+            return string.IsNullOrEmpty(fullName) ? null : Path.GetDirectoryName(fullName);
         }
 
         protected abstract ConfigurationBase CreateConfiguration();
