@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel.Design;
 using System.IO;
 using System.Linq;
 using EnvDTE;
@@ -19,7 +18,7 @@ namespace Tests.VSPackage
 
         private CommandExecutor CreateExecutor()
         {
-            return new CommandExecutor(new DteServices(this.dte));
+            return new CommandExecutor(new DteServiceProvider(this.dte));
         }
 
         [Theory]
@@ -96,24 +95,6 @@ namespace Tests.VSPackage
 
                 Assert.True(File.Exists(styleBuilder + ".started"));
             }
-        }
-    }
-
-    /// <summary>The host's services: the DTE and, when given, the menu command service.</summary>
-    internal class DteServices : IServiceProvider
-    {
-        private readonly DTE dte;
-
-        public DteServices(DTE dte)
-        {
-            this.dte = dte;
-        }
-
-        public IMenuCommandService CommandService { get; set; }
-
-        public object GetService(Type serviceType)
-        {
-            return serviceType == typeof(DTE) ? this.dte : serviceType == typeof(IMenuCommandService) ? this.CommandService : null;
         }
     }
 }

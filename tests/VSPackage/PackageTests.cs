@@ -4,6 +4,7 @@ using System.Linq;
 using Microsoft.VisualStudio.Shell;
 using Telerik.WinControls.VSPackage;
 using VisualStudio.StandIn;
+using Tests.VSX;
 using Xunit;
 using Name = Telerik.WinControls.VSPackage.CommandIds.CommandName;
 
@@ -16,7 +17,7 @@ namespace Tests.VSPackage
         public void SitedPackageAddsEachCommandWhoseStatusAndInvocationReachTheControllerAndExecutor()
         {
             var dte = new DTEStandIn("17.0");
-            var host = new DteServices(dte);
+            var host = new DteServiceProvider(dte);
             var commands = new OleMenuCommandService(host);
             host.CommandService = commands;
 

@@ -101,6 +101,7 @@ namespace Tests.VSX
         }
     }
 
+    /// <summary>The host's services: the DTE and, when given, the menu command service.</summary>
     public class DteServiceProvider : System.IServiceProvider
     {
         private readonly DTEStandIn dte;
@@ -112,10 +113,12 @@ namespace Tests.VSX
 
         public int Requests { get; private set; }
 
+        public System.ComponentModel.Design.IMenuCommandService CommandService { get; set; }
+
         public object GetService(System.Type serviceType)
         {
             this.Requests++;
-            return serviceType == typeof(EnvDTE.DTE) ? this.dte : null;
+            return serviceType == typeof(EnvDTE.DTE) ? this.dte : serviceType == typeof(System.ComponentModel.Design.IMenuCommandService) ? this.CommandService : null;
         }
     }
 }
