@@ -59,12 +59,6 @@ namespace VisualStudio.StandIn
         public DTE DTE { get { return this; } }
         public DTE Application { get { return this; } }
 
-        /// <summary>The selected projects, as Solution Explorer's active projects.</summary>
-        public object ActiveSolutionProjects
-        {
-            get { return this.SelectedItems.Items.Where(i => i.Project != null).Select(i => (object)i.Project).ToArray(); }
-        }
-
         public void ExecuteCommand(string CommandName, string CommandArgs = "")
         {
             this.executedCommands.Add(new ExecutedCommand(CommandName, CommandArgs));
@@ -146,6 +140,7 @@ namespace VisualStudio.StandIn
         public wizardResult LaunchWizard(string VSZFile, ref object[] ContextParams) => throw new NotSupportedException();
         public string SatelliteDllPath(string Path, string Name) => throw new NotSupportedException();
         public uint GetThemeColor(vsThemeColors Element) => throw new NotSupportedException();
+        public object ActiveSolutionProjects { get => throw new NotSupportedException(); }
     }
 
     public class StatusBarStandIn : StatusBar
@@ -218,6 +213,5 @@ namespace VisualStudio.StandIn
         internal void RaiseBeforeClosing() { this.BeforeClosing?.Invoke(); }
         internal void RaiseAfterClosing() { this.AfterClosing?.Invoke(); }
         internal void RaiseProjectAdded(Project project) { this.ProjectAdded?.Invoke(project); }
-        internal void RaiseProjectRemoved(Project project) { this.ProjectRemoved?.Invoke(project); }
     }
 }

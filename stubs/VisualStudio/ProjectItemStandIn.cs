@@ -1,5 +1,5 @@
 // Stand-in for Visual Studio itself: the files and folders of a project (EnvDTE.ProjectItems /
-// ProjectItem), kept in memory; adding from a file copy or a template copies the file on disk.
+// ProjectItem), kept in memory; folders are added by name.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -49,42 +49,9 @@ namespace VisualStudio.StandIn
             return this.list.ToList().GetEnumerator();
         }
 
-        /// <summary>Adds the file (by its full path) as an item of this folder.</summary>
-        public ProjectItem AddFromFile(string FileName)
-        {
-            return this.Add(new ProjectItemStandIn(this, Path.GetFileName(FileName), FileName, PhysicalFileKind));
-        }
-
-        public ProjectItem AddFromFileCopy(string FilePath)
-        {
-            string target = Path.Combine(this.Folder, Path.GetFileName(FilePath));
-            System.IO.Directory.CreateDirectory(this.Folder);
-            File.Copy(FilePath, target, true);
-            return this.AddFromFile(target);
-        }
-
-        public ProjectItem AddFromTemplate(string FileName, string Name)
-        {
-            string target = Path.Combine(this.Folder, Name);
-            System.IO.Directory.CreateDirectory(this.Folder);
-            File.Copy(FileName, target, true);
-            return this.AddFromFile(target);
-        }
-
         public ProjectItem AddFolder(string Name, string Kind = PhysicalFolderKind)
         {
             return this.Add(new ProjectItemStandIn(this, Name, Path.Combine(this.Folder, Name), Kind));
-        }
-
-        internal void Remove(ProjectItemStandIn item)
-        {
-            this.list.Remove(item);
-        }
-
-        /// <summary>This folder's items and all items below them.</summary>
-        internal IEnumerable<ProjectItemStandIn> AllItems()
-        {
-            return this.list.SelectMany(i => new[] { i }.Concat(i.ProjectItems.AllItems()));
         }
 
         private ProjectItem Add(ProjectItemStandIn item)
@@ -95,6 +62,9 @@ namespace VisualStudio.StandIn
         }
 
         public ProjectItem AddFromDirectory(string Directory) => throw new NotSupportedException();
+        public ProjectItem AddFromFile(string FileName) => throw new NotSupportedException();
+        public ProjectItem AddFromFileCopy(string FilePath) => throw new NotSupportedException();
+        public ProjectItem AddFromTemplate(string FileName, string Name) => throw new NotSupportedException();
     }
 
     public class ProjectItemStandIn : ProjectItem
@@ -132,20 +102,6 @@ namespace VisualStudio.StandIn
             return this.FullPath;
         }
 
-        public void Remove()
-        {
-            this.collection.Remove(this);
-        }
-
-        public void Delete()
-        {
-            this.Remove();
-            if (File.Exists(this.FullPath))
-            {
-                File.Delete(this.FullPath);
-            }
-        }
-
         public void Save(string FileName = "")
         {
             this.Saved = true;
@@ -153,6 +109,8 @@ namespace VisualStudio.StandIn
         }
 
         public bool get_IsOpen(string ViewKind) => throw new NotSupportedException();
+        public void Remove() => throw new NotSupportedException();
+        public void Delete() => throw new NotSupportedException();
         public object Object { get => throw new NotSupportedException(); }
         public object get_Extender(string ExtenderName) => throw new NotSupportedException();
         public object ExtenderNames { get => throw new NotSupportedException(); }

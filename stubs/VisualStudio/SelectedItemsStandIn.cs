@@ -18,7 +18,6 @@ namespace VisualStudio.StandIn
             this.dte = dte;
         }
 
-        public IList<SelectedItemStandIn> Items { get { return this.list.AsReadOnly(); } }
         public int Count { get { return this.list.Count; } }
         public bool MultiSelect { get { return this.list.Count > 1; } }
         public DTE DTE { get { return this.dte; } }

@@ -73,40 +73,6 @@ namespace VisualStudio.StandIn
             this.dte.Events.SolutionEvents.RaiseAfterClosing();
         }
 
-        public void SaveAs(string FileName)
-        {
-            this.FullName = FileName;
-            this.Saved = true;
-        }
-
-        /// <summary>Adds a project for the project file: named by the file, its kind by the extension.</summary>
-        public Project AddFromFile(string FileName, bool Exclusive = false)
-        {
-            if (Exclusive)
-            {
-                this.Close();
-            }
-
-            string kind = string.Equals(Path.GetExtension(FileName), ".vbproj", StringComparison.OrdinalIgnoreCase)
-                ? ProjectStandIn.VisualBasicProjectKind : ProjectStandIn.CSharpProjectKind;
-            return this.AddProject(new ProjectStandIn(Path.GetFileNameWithoutExtension(FileName), FileName, kind));
-        }
-
-        public void Remove(Project proj)
-        {
-            if (this.Projects.List.Remove(proj))
-            {
-                this.dte.Events.SolutionEvents.RaiseProjectRemoved(proj);
-            }
-        }
-
-        public ProjectItem FindProjectItem(string FileName)
-        {
-            return this.Projects.List.OfType<ProjectStandIn>()
-                .SelectMany(p => p.ProjectItems.AllItems())
-                .FirstOrDefault(i => string.Equals(i.FullPath, FileName, StringComparison.OrdinalIgnoreCase));
-        }
-
         public EnvDTE.Properties Properties { get => throw new NotSupportedException(); }
         public string get_TemplatePath(string ProjectType) => throw new NotSupportedException();
         public Globals Globals { get => throw new NotSupportedException(); }
@@ -116,6 +82,10 @@ namespace VisualStudio.StandIn
         public string ExtenderCATID { get => throw new NotSupportedException(); }
         public SolutionBuild SolutionBuild { get => throw new NotSupportedException(); }
         public Project AddFromTemplate(string FileName, string Destination, string ProjectName, bool Exclusive = false) => throw new NotSupportedException();
+        public Project AddFromFile(string FileName, bool Exclusive = false) => throw new NotSupportedException();
+        public void SaveAs(string FileName) => throw new NotSupportedException();
+        public void Remove(Project proj) => throw new NotSupportedException();
+        public ProjectItem FindProjectItem(string FileName) => throw new NotSupportedException();
         public string ProjectItemsTemplatePath(string ProjectKind) => throw new NotSupportedException();
     }
 

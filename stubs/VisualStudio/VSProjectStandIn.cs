@@ -70,13 +70,9 @@ namespace VisualStudio.StandIn
                 path = Path.Combine(RuntimeEnvironment.GetRuntimeDirectory(), bstrPath + ".dll");
             }
 
-            AssemblyName name = File.Exists(path) ? AssemblyName.GetAssemblyName(path) : new AssemblyName(bstrPath);
-            return this.Add(new ReferenceStandIn(this, name, File.Exists(path) ? Path.GetFullPath(path) : string.Empty, null));
-        }
-
-        public Reference AddProject(Project pProject)
-        {
-            return this.Add(new ReferenceStandIn(this, new AssemblyName(pProject.Name) { Version = new Version(0, 0, 0, 0) }, string.Empty, pProject));
+            bool found = File.Exists(path);
+            AssemblyName name = found ? AssemblyName.GetAssemblyName(path) : new AssemblyName(bstrPath);
+            return this.Add(new ReferenceStandIn(this, name, found ? Path.GetFullPath(path) : string.Empty));
         }
 
         /// <summary>The reference of that identity (assembly name), or null.</summary>
@@ -109,6 +105,7 @@ namespace VisualStudio.StandIn
             return reference;
         }
 
+        public Reference AddProject(Project pProject) => throw new NotSupportedException();
         public Reference AddActiveX(string bstrTypeLibGuid, int lMajorVer = 0, int lMinorVer = 0, int lLocaleId = 0, string bstrWrapperTool = "") => throw new NotSupportedException();
     }
 
@@ -117,39 +114,20 @@ namespace VisualStudio.StandIn
         private readonly ReferencesStandIn collection;
         private readonly AssemblyName assemblyName;
 
-        public ReferenceStandIn(ReferencesStandIn collection, AssemblyName assemblyName, string path, Project sourceProject)
+        public ReferenceStandIn(ReferencesStandIn collection, AssemblyName assemblyName, string path)
         {
             this.collection = collection;
             this.assemblyName = assemblyName;
             this.Path = path;
-            this.SourceProject = sourceProject;
-            this.CopyLocal = path.Length == 0 || !path.StartsWith(RuntimeEnvironment.GetRuntimeDirectory(), StringComparison.OrdinalIgnoreCase);
         }
 
         public string Name { get { return this.assemblyName.Name; } }
         public string Identity { get { return this.assemblyName.Name; } }
         public string Path { get; private set; }
-        public Project SourceProject { get; private set; }
-        public bool CopyLocal { get; set; }
-        public prjReferenceType Type { get { return prjReferenceType.prjReferenceTypeAssembly; } }
-        public string Description { get { return this.assemblyName.Name; } }
-        public string Culture { get { return string.IsNullOrEmpty(this.assemblyName.CultureName) ? "neutral" : this.assemblyName.CultureName; } }
-        public string Version { get { return this.VersionOf.ToString(); } }
-        public int MajorVersion { get { return this.VersionOf.Major; } }
-        public int MinorVersion { get { return this.VersionOf.Minor; } }
-        public int BuildNumber { get { return Math.Max(this.VersionOf.Build, 0); } }
-        public int RevisionNumber { get { return Math.Max(this.VersionOf.Revision, 0); } }
-        public bool StrongName { get { return this.PublicKeyToken.Length > 0; } }
-        public string PublicKeyToken
-        {
-            get { return string.Concat((this.assemblyName.GetPublicKeyToken() ?? new byte[0]).Select(b => b.ToString("x2"))); }
-        }
-
+        public string Version { get { return (this.assemblyName.Version ?? new Version(0, 0, 0, 0)).ToString(); } }
         public Project ContainingProject { get { return this.collection.ContainingProject; } }
         public References Collection { get { return this.collection; } }
         public DTE DTE { get { return this.collection.DTE; } }
-
-        private Version VersionOf { get { return this.assemblyName.Version ?? new Version(0, 0, 0, 0); } }
 
         public void Remove()
         {
@@ -159,5 +137,16 @@ namespace VisualStudio.StandIn
         public object get_Extender(string ExtenderName) => throw new NotSupportedException();
         public object ExtenderNames { get => throw new NotSupportedException(); }
         public string ExtenderCATID { get => throw new NotSupportedException(); }
+        public Project SourceProject { get => throw new NotSupportedException(); }
+        public bool CopyLocal { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public prjReferenceType Type { get => throw new NotSupportedException(); }
+        public string Description { get => throw new NotSupportedException(); }
+        public string Culture { get => throw new NotSupportedException(); }
+        public int MajorVersion { get => throw new NotSupportedException(); }
+        public int MinorVersion { get => throw new NotSupportedException(); }
+        public int BuildNumber { get => throw new NotSupportedException(); }
+        public int RevisionNumber { get => throw new NotSupportedException(); }
+        public bool StrongName { get => throw new NotSupportedException(); }
+        public string PublicKeyToken { get => throw new NotSupportedException(); }
     }
 }
