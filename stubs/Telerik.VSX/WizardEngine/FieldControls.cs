@@ -74,17 +74,18 @@ namespace Telerik.VSX.Controls
             this.Model.TargetFramework = this.GetValue(this.FieldInfo.GetArgument("TargetFramework", null)) as Version ?? context.GetTargetFramework();
 
             var found = this.CreateDistributionSearcher().GetDistributions();
+            var latest = new List<DistributionToken>(found);
             this.CreateDistributionFilter().ApplyTo(found);
+            var sorted = found.OrderByDescending(d => d.Version).ToArray();
             var current = NameList.VersionOf(this.GetValue(this.FieldInfo.Name) as string);
             this.loading = true;
             this.distributions.Items.Clear();
-            this.distributions.Items.AddRange(found.OrderByDescending(d => d.Version).ToArray());
-            this.distributions.SelectedItem = found.FirstOrDefault(d => d.Version == current) ?? (this.distributions.Items.Count > 0 ? this.distributions.Items[0] : null);
+            this.distributions.Items.AddRange(sorted);
+            this.distributions.SelectedItem = sorted.FirstOrDefault(d => d.Version == current) ?? sorted.FirstOrDefault();
             this.loading = false;
 
-            var latest = this.CreateDistributionSearcher().GetDistributions();
             this.CreateUpdateCheckerDistributionFilter().ApplyTo(latest);
-            var newest = this.distributions.Items.Count > 0 ? ((DistributionToken)this.distributions.Items[0]).Version : null;
+            var newest = sorted.Length > 0 ? sorted[0].Version : null;
             this.updateLabel.Text = latest.Count > 0 && (newest == null || latest[0].Version > newest) ? "A newer distribution is installed: " + latest[0].Title : string.Empty;
         }
 

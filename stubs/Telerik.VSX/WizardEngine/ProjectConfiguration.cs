@@ -1,7 +1,6 @@
 // Stand-in for the VS-extension framework (area: wizard engine): the project-configuration
 // wizards (a scenario, its form, its pre-wizard data and context) and how they are launched.
 using System;
-using System.IO;
 using EnvDTE;
 using Telerik.VSX.Internal.ProjectManagement;
 using Telerik.VSX.WizardEngine;
@@ -144,8 +143,7 @@ namespace Telerik.VSX.ProjectConfiguration
         /// <summary>A new project's solution has a folder only when it is saved on creation.</summary>
         public void CheckSaveNewProjectsOption(WizardContext context, IPropertyDataDictionary preWizardData)
         {
-            string solution = context.DTE.Solution.FullName;
-            this.CheckSolutionDistribution(preWizardData, string.IsNullOrEmpty(solution) ? null : Path.GetDirectoryName(solution), 160, "SuppressSolutionDistributionReason");
+            this.CheckSolutionDistribution(preWizardData, context.GetSolutionDirectory(), 160, "SuppressSolutionDistributionReason");
         }
     }
 }

@@ -161,10 +161,13 @@ namespace Telerik.VSX.WizardEngine.UI
                 this.content.Controls.Add(field);
             }
 
-            foreach (var field in created ? fields : new List<FieldControlBase>())
+            if (created)
             {
-                field.SyncNeeded += this.OnSyncNeeded;
-                field.PostAddToControls();
+                foreach (var field in fields)
+                {
+                    field.SyncNeeded += this.OnSyncNeeded;
+                    field.PostAddToControls();
+                }
             }
 
             // The page's values count for which pages follow.
