@@ -2,6 +2,7 @@
 // solution for those using the product.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using EnvDTE;
 using Telerik.VSX.Internal.ProjectManagement;
 
@@ -26,7 +27,7 @@ namespace Telerik.VSX.ProjectListing
         /// </summary>
         public bool CheckIfProjectsExist(Version minTargetFramework, Version maxTargetFramework)
         {
-            return this.GetProjects(minTargetFramework, maxTargetFramework).Count > 0;
+            return this.FindProjects(minTargetFramework, maxTargetFramework).Any();
         }
 
         /// <summary>
@@ -35,7 +36,12 @@ namespace Telerik.VSX.ProjectListing
         /// </summary>
         public IList<IProjectWrapUIComponents> GetProjects(Version minTargetFramework, Version maxTargetFramework)
         {
-            var projects = new List<IProjectWrapUIComponents>();
+            return this.FindProjects(minTargetFramework, maxTargetFramework).ToList();
+        }
+
+        /// <summary>Lazily, so a check for any stops at the first match (it runs on every status query).</summary>
+        private IEnumerable<IProjectWrapUIComponents> FindProjects(Version minTargetFramework, Version maxTargetFramework)
+        {
             foreach (Project project in this.Solution.Projects)
             {
                 var projectWrap = this.GetProjectWrap(project);
@@ -47,11 +53,9 @@ namespace Telerik.VSX.ProjectListing
                 var targetFramework = GetTargetFramework(project);
                 if (targetFramework != null && targetFramework >= minTargetFramework && targetFramework <= maxTargetFramework)
                 {
-                    projects.Add(projectWrap);
+                    yield return projectWrap;
                 }
             }
-
-            return projects;
         }
 
         /// <summary>The "TargetFramework" property: the major version in the high word, the minor in the low.</summary>

@@ -1,7 +1,7 @@
 // Stand-in for the VS-extension framework (area: VS package): the command states for one project,
-// and the repository keeping one resolver per project.
+// and the repository keeping one resolver per project wrap, for as long as the wrap lives.
 using System;
-using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using Telerik.VSX.Internal.ProjectManagement;
 
 namespace Telerik.VSX.CommandStateResolving
@@ -50,18 +50,12 @@ namespace Telerik.VSX.CommandStateResolving
 
     public class CommandStateResolverRepository
     {
-        private readonly Dictionary<IProjectWrapUIComponents, CommandStateResolver> resolvers = new Dictionary<IProjectWrapUIComponents, CommandStateResolver>();
+        // Held weakly: a status query wraps the selected project anew, and the entry goes with the wrap.
+        private readonly ConditionalWeakTable<IProjectWrapUIComponents, CommandStateResolver> resolvers = new ConditionalWeakTable<IProjectWrapUIComponents, CommandStateResolver>();
 
         public CommandStateResolver GetResolver(IProjectWrapUIComponents project, Func<IProjectWrapUIComponents, CommandStateResolver> createResolver)
         {
-            CommandStateResolver resolver;
-            if (!this.resolvers.TryGetValue(project, out resolver))
-            {
-                resolver = createResolver(project);
-                this.resolvers.Add(project, resolver);
-            }
-
-            return resolver;
+            return this.resolvers.GetValue(project, p => createResolver(p));
         }
     }
 }
