@@ -92,7 +92,7 @@ namespace Telerik.WinControls
         /// <summary>The first control, then the first item of a control's Items, with one of the names; else the window itself.</summary>
         private static object Find(Control window, params string[] names)
         {
-            Control[] controls = Descendants(window).ToArray();
+            Control[] controls = Descendants(window);
             foreach (string name in names.Where(n => !string.IsNullOrEmpty(n)))
             {
                 Control control = controls.FirstOrDefault(c => c.Name == name);
