@@ -134,7 +134,7 @@ namespace Telerik.VSX.Controls
     /// </summary>
     public abstract class ProjectLister : FieldControlBase
     {
-        private readonly CheckedListBox projects = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+        private readonly CheckedListBox projects = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, FormattingEnabled = true };
 
         protected ProjectLister(FieldInfo fieldInfo)
             : base(fieldInfo)
