@@ -54,11 +54,15 @@ namespace VSPackageExample
 
         static void Run(string root, string keyName)
         {
-            // The installed distribution: its registry entry and Bin40 with the controls and the style builder.
+            // The installed distribution: its registry entry and Bin40 with the controls, analytics and the style builder.
             string bin40 = Path.Combine(root, "Install", "Bin40");
             Directory.CreateDirectory(bin40);
             string here = AppDomain.CurrentDomain.BaseDirectory;
-            File.Copy(Path.Combine(here, "Telerik.WinControls.dll"), Path.Combine(bin40, "Telerik.WinControls.dll"));
+            foreach (string file in new[] { "Telerik.WinControls.dll", "Telerik.WinControls.Analytics.dll", "EQATEC.Analytics.Monitor.dll" })
+            {
+                File.Copy(Path.Combine(here, file), Path.Combine(bin40, file));
+            }
+
             File.Copy(Path.Combine(here, "VisualStyleBuilder.exe"), Path.Combine(bin40, "VisualStyleBuilder.exe"));
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(keyName))
             {
@@ -120,7 +124,7 @@ namespace VSPackageExample
             Invoke("(unknown)", 0x9999, null);
 
             Console.WriteLine();
-            RunTemplateWizards(app);
+            RunTemplateWizards(solutionDir);
             driver.Stop();
         }
 
@@ -193,38 +197,82 @@ namespace VSPackageExample
             }
         }
 
-        static void RunTemplateWizards(ProjectStandIn app)
+        static void RunTemplateWizards(string solutionDir)
         {
-            Console.WriteLine("Template wizards (the automation object is the DTE):");
-            var replacements = new Dictionary<string, string>
+            Console.WriteLine("Template wizards (the automation object is the DTE), as Visual Studio's template runs call them:");
+            foreach (string language in new[] { "CSharp", "VisualBasic", "FSharp" })
             {
-                { "$targetframeworkversion$", "4.8" }, { "$Language$", "CSharp" }, { "$safeprojectname$", "NewApp" },
-            };
-            RunWizard("new-project entry wizard", () => new VSTemplateEntryPointWizard().RunStarted(dte, replacements, WizardRunKind.AsMultiProject,
-                new object[] { @"Templates\RadWinFormsApp.vstemplate|{FAE04EC0-301F-11D3-BF4B-00C04F79EFBC}" }));
+                // The entry wizard shows the new-project wizard; the driver walks it with analytics left on.
+                var entryWizard = new VSTemplateEntryPointWizard();
+                var replacements = new Dictionary<string, string>
+                {
+                    { "$targetframeworkversion$", "4.8" }, { "$Language$", language }, { "$safeprojectname$", "New" + language + "App" },
+                };
+                if (!RunWizard("new-project entry wizard (" + language + ")", () => entryWizard.RunStarted(dte, replacements, WizardRunKind.AsMultiProject,
+                    new object[] { @"Templates\RadWinFormsApp.vstemplate|{FAE04EC0-301F-11D3-BF4B-00C04F79EFBC}" })))
+                {
+                    continue;
+                }
 
-            dte.SelectProjects(app);
-            var itemReplacements = new Dictionary<string, string>
+                Console.WriteLine("    $analyticssourcecode$: \"{0}\"", replacements["$analyticssourcecode$"].Replace("\r", "\\r").Replace("\n", "\\n").Replace("\t", "\\t"));
+
+                // The project template's own parameters, then the project-generation wizard.
+                var parameters = new Dictionary<string, string> { { "$targetframeworkversion$", "4.0" }, { "$Language$", language } };
+                var projectWizard = new VSTemplateWizard();
+                projectWizard.RunStarted(dte, parameters, WizardRunKind.AsNewProject, new object[0]);
+                Console.WriteLine("    project-generation wizard merged: $targetframeworkversion$ {0}; $analyticssourcecode$ {1}", parameters["$targetframeworkversion$"],
+                    parameters.ContainsKey("$analyticssourcecode$") ? "arrived" : "missing");
+                ProjectStandIn created = dte.Solution.AddProject(ProjectStandIn.WinFormsApplication(replacements["$safeprojectname$"], Path.Combine(solutionDir, replacements["$safeprojectname$"])));
+                projectWizard.ProjectFinishedGenerating(created);
+                if (RunWizard("entry wizard's RunFinished", entryWizard.RunFinished))
+                {
+                    Console.WriteLine("    {0} references: {1}", created.Name, TelerikReferences(created));
+                }
+            }
+
+            // The add-form item template on a WinForms project, then with nothing selected.
+            ProjectStandIn forms = dte.Solution.AddProject(ProjectStandIn.WinFormsApplication("FormsApp", Path.Combine(solutionDir, "FormsApp")));
+            var itemParameters = new Dictionary<string, string> { { "$rootname$", "MainForm.cs" }, { "$ScenarioPath$", "Root" }, { "$ScenarioName$", "RadForm" } };
+            foreach (Project selection in new[] { forms, null })
             {
-                { "$rootname$", "MainForm.cs" }, { "$ScenarioPath$", @"Scenarios\RadForm.xml" }, { "$ScenarioName$", "RadForm" },
-            };
-            RunWizard("item template wizard", () => new VSItemTemplateWizard().RunStarted(dte, itemReplacements, WizardRunKind.AsNewItem, new object[0]));
+                dte.SelectProjects(selection == null ? new Project[0] : new[] { selection });
+                string[] items = selection == null ? null : ItemNames(forms), references = selection == null ? null : ReferenceNames(forms);
+                if (RunWizard("item template wizard (" + (selection == null ? "no project selected" : selection.Name) + ")",
+                    () => new VSItemTemplateWizard().RunStarted(dte, itemParameters, WizardRunKind.AsNewItem, new object[0])) && selection != null)
+                {
+                    Console.WriteLine("    added to {0}: items: {1}; references: {2}", forms.Name, Listed(ItemNames(forms).Except(items)), Listed(ReferenceNames(forms).Except(references)));
+                }
+            }
         }
 
-        static void RunWizard(string name, Action run)
+        static bool RunWizard(string name, Action run)
         {
             try
             {
                 run();
                 Console.WriteLine("  {0}: ran; windows: {1}", name, WindowDriver.Current.TakeLog());
+                return true;
             }
             catch (Exception ex)
             {
-                // The frames up to the first of the product's own, without their offsets.
-                string[] frames = ex.StackTrace.Split('\n').Select(l => l.Trim().Split(new[] { " (", " [" }, StringSplitOptions.None)[0]).ToArray();
-                int own = Array.FindIndex(frames, f => f.StartsWith("at Telerik.WinControls."));
-                Console.WriteLine("  {0}: stopped, {1}: {2}\n    {3}", name, ex.GetType().Name, ex.Message, string.Join(" <- ", frames.Take(own + 1).Skip(1)));
+                Console.WriteLine("  {0}: stopped, {1}: {2}\n    windows: {3}", name, ex.GetType().Name, ex.Message.Replace(Environment.NewLine, Environment.NewLine + "      "), WindowDriver.Current.TakeLog());
+                return false;
             }
+        }
+
+        static string[] ItemNames(ProjectStandIn project)
+        {
+            return project.ProjectItems.Cast<ProjectItem>().Select(i => i.Name).ToArray();
+        }
+
+        static string[] ReferenceNames(ProjectStandIn project)
+        {
+            return project.VSProject.References.Cast<VSLangProj.Reference>().Select(r => r.Name + " " + r.Version).ToArray();
+        }
+
+        static string Listed(IEnumerable<string> names)
+        {
+            return names.Any() ? string.Join(", ", names) : "none";
         }
 
         static string TelerikReferences(Project project)

@@ -1,41 +1,46 @@
 using System;
 using System.Collections.Generic;
-using EnvDTE;
-using Microsoft.VisualStudio.Shell;
 using Microsoft.VisualStudio.TemplateWizard;
-using Telerik.VSX.Internal.ProjectManagement;
-using Telerik.VSX.ProjectConfiguration;
 using Telerik.WinControls.VSPackage;
-using Telerik.WizardFramework;
-using Telerik.WizardFramework.ScenarioDriven;
-using Telerik.WizardFramework.UI;
+using Tests.VSX.Wizards;
 using VisualStudio.StandIn;
 using Xunit;
 
 namespace Tests.VSPackage
 {
-    public class TemplateWizardTests
+    [Collection("Distributions")]
+    public class TemplateWizardTests : IDisposable
     {
         private const string TemplatePath = @"C:\Templates\RadWinFormsApp.vstemplate";
 
+        private readonly WizardHost host = new WizardHost();
+
+        public void Dispose()
+        {
+            host.Dispose();
+        }
+
         /// <summary>
-        /// Runs the entry wizard with the DTE as automation object; its new-project wizard is
-        /// finished at once with analytics on and the key "KEY" (the real one needs the Shell's
-        /// service provider, which fails under Mono).
+        /// Runs the entry wizard as a template run does, with the DTE as automation object; its
+        /// new-project wizard is finished as a user would, analytics left on (the scenario's key).
         /// </summary>
-        private static AnsweredEntryWizard RunEntryWizard(string language, Dictionary<string, string> replacements)
+        private EntryWizard RunEntryWizard(string language, Dictionary<string, string> replacements)
         {
             replacements["$targetframeworkversion$"] = "4.8";
             replacements["$Language$"] = language;
-            var wizard = new AnsweredEntryWizard();
-            wizard.RunStarted(new DTEStandIn("17.0"), replacements, WizardRunKind.AsMultiProject,
-                new object[] { TemplatePath + "|{FAE04EC0-301F-11D3-BF4B-00C04F79EFBC}" });
+            var wizard = new EntryWizard();
+            using (WizardHost.Drive(form => { form.Next(); form.Finish(); }))
+            {
+                wizard.RunStarted(host.Dte, replacements, WizardRunKind.AsMultiProject,
+                    new object[] { TemplatePath + "|{FAE04EC0-301F-11D3-BF4B-00C04F79EFBC}" });
+            }
+
             return wizard;
         }
 
         [Theory]
-        [InlineData("CSharp", "\r\n\r\nTelerik.WinControls.Analytics.TraceMonitor.Initialize(\"KEY\");\r\n")]
-        [InlineData("VisualBasic", "\r\n\r\n\t\tTelerik.WinControls.Analytics.TraceMonitor.Initialize(\"KEY\")\r\n")]
+        [InlineData("CSharp", "\r\n\r\nTelerik.WinControls.Analytics.TraceMonitor.Initialize(\"product-analytics-key\");\r\n")]
+        [InlineData("VisualBasic", "\r\n\r\n\t\tTelerik.WinControls.Analytics.TraceMonitor.Initialize(\"product-analytics-key\")\r\n")]
         public void EntryWizardPutsTheAnalyticsStartIntoTheTemplate(string language, string sourceCode)
         {
             var replacements = new Dictionary<string, string>();
@@ -58,55 +63,31 @@ namespace Tests.VSPackage
         }
 
         [Fact]
-        public void ProjectWizardMergesTheEntryWizardsParametersAndCachesItsProject()
+        public void ProjectWizardMergesTheEntryWizardsParametersAndTheEntryWizardConfiguresItsProject()
         {
-            RunEntryWizard("CSharp", new Dictionary<string, string>());
-            var project = new ProjectStandIn("NewApp", @"C:\NewApp\NewApp.csproj", ProjectStandIn.CSharpProjectKind);
+            var entryWizard = RunEntryWizard("CSharp", new Dictionary<string, string>());
+            var project = host.Dte.Solution.AddProject(ProjectStandIn.WinFormsApplication("NewApp", WizardHost.SolutionFolder));
             var templateParameters = new Dictionary<string, string> { { "$targetframeworkversion$", "4.0" }, { "$Language$", "VisualBasic" } };
             var wizard = new VSTemplateWizard();
 
-            wizard.RunStarted(null, templateParameters, WizardRunKind.AsNewProject, new object[0]);
+            wizard.RunStarted(host.Dte, templateParameters, WizardRunKind.AsNewProject, new object[0]);
             wizard.ProjectFinishedGenerating(project);
+            entryWizard.RunFinished();
 
             Assert.Equal("4.8", templateParameters["$targetframeworkversion$"]);
             Assert.Equal("VisualBasic", templateParameters["$Language$"]);
-            Assert.Contains("Initialize(\"KEY\");", templateParameters["$analyticssourcecode$"]);
+            Assert.Contains("Initialize(\"product-analytics-key\");", templateParameters["$analyticssourcecode$"]);
             Assert.Null(VSTemplateEntryPointWizard.GetReplacementsDictionary());
-            Assert.Same(project, VSTemplateWizard.GetProject());
+            Assert.Contains("Telerik.WinControls 2014.3.1104.40", host.References(project));
+            Assert.Contains("Telerik.WinControls.Analytics 2014.3.1104.40", host.References(project));
             Assert.Null(VSTemplateWizard.GetProject());
         }
 
-        private class AnsweredEntryWizard : VSTemplateEntryPointWizard
+        private class EntryWizard : VSTemplateEntryPointWizard
         {
             public string GetPath()
             {
                 return this.GetTemplatePath();
-            }
-
-            protected override DiscontinuousProjectConfiguration GetNewProjectConfigurator(ServiceProvider serviceProvider, Version targetFramework, Dictionary<string, string> replacementsDictionary)
-            {
-                return new AnsweredConfiguration();
-            }
-        }
-
-        private class AnsweredConfiguration : DiscontinuousProjectConfiguration, IWizardUI
-        {
-            protected override IProjectWrap GetProjectWrap(Project project)
-            {
-                return null;
-            }
-
-            protected override ProjectConfigurator GetProjectConfigurator()
-            {
-                var scenario = new ScenarioDef { Values = new Dictionary<string, string> { { "ShouldUseEqatec", "False" } }, Pages = new List<PageDef>(), Actions = new List<ScenarioItemDef>() };
-                return new ProjectConfigurator(new ProjectConfigurationType { Scenario = scenario, WizardForm = this, PreWizardData = new PropertyDataDictionary() });
-            }
-
-            public bool Run(ScenarioDef scenario, Telerik.VSX.WizardEngine.WizardContext context, IPropertyDataDictionary values)
-            {
-                values["ShouldUseEqatec"] = PropertyData.Create("True");
-                values["ProductEqatecKey"] = PropertyData.Create("KEY");
-                return true;
             }
         }
     }

@@ -1,14 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using Microsoft.VisualStudio.TemplateWizard;
 using Telerik.VSX.WizardEngine.ScenarioManagement;
-using Telerik.WinControls.VSX.TemplateProcessing;
+using Telerik.WinControls.VSPackage;
 using Tests.VSX.Wizards;
 using VisualStudio.StandIn;
 using Xunit;
 
 namespace Tests.VSX
 {
-    /// <summary>The scenario manager of the add-form item templates, launched as the item template wizard does.</summary>
+    /// <summary>The scenario manager of the add-form item templates, launched by the item template wizard as a template run does.</summary>
     [Collection("Distributions")]
     public class ScenarioManagerTests : IDisposable
     {
@@ -29,7 +31,7 @@ namespace Tests.VSX
             string title = null;
             using (WizardHost.Drive(form => { title = WizardHost.PageTitle(form); form.Finish(); }))
             {
-                new WFScenarioManager(host.Context(host.App)).Launch(host.Services, "Form1", "Root", scenarioName);
+                RunItemWizard(scenarioName);
             }
 
             Assert.Equal("Telerik " + scenarioName, title);
@@ -57,10 +59,15 @@ namespace Tests.VSX
             Assert.Equal("Unable to add the scenario: " + error.InnerException.Message + nl + "Category: Root" + nl + "Item template: NoSuchForm" + nl + "Item name: Form1" + nl + "DTE version: 15.0", error.Message);
         }
 
+        private void RunItemWizard(string scenarioName)
+        {
+            var parameters = new Dictionary<string, string> { { "$rootname$", "Form1" }, { "$ScenarioPath$", "Root" }, { "$ScenarioName$", scenarioName } };
+            new VSItemTemplateWizard().RunStarted(host.Dte, parameters, WizardRunKind.AsNewItem, new object[0]);
+        }
+
         private ScenarioManagerException Launch(string scenarioName)
         {
-            var manager = new WFScenarioManager(host.Context(null));
-            return Assert.Throws<ScenarioManagerException>(() => manager.Launch(host.Services, "Form1", "Root", scenarioName));
+            return Assert.Throws<ScenarioManagerException>(() => RunItemWizard(scenarioName));
         }
     }
 }

@@ -80,26 +80,6 @@ namespace Tests.VSX.Wizards
         }
 
         [Fact]
-        public void NewProjectCollectsBeforeTheProjectIsMadeAndConfiguresItAfter()
-        {
-            var configurator = new NewProjectConfigurator(host.Services, new Version(4, 8));
-            bool finished;
-            using (WizardHost.Drive(form => { form.Next(); form.Finish(); }))
-            {
-                finished = configurator.LaunchWizard();
-            }
-
-            var created = host.Dte.Solution.AddProject(ProjectStandIn.WinFormsApplication("Created", WizardHost.SolutionFolder));
-            configurator.ConfigureProject(created);
-
-            Assert.True(finished);
-            Assert.Equal(true, configurator.GetPropertyData("ShouldUseEqatec").Value);
-            Assert.Equal("Windows Forms Application", configurator.GetPropertyData("ProjectType").Value);
-            Assert.Contains("Telerik.WinControls 2014.3.1104.40", host.References(created));
-            Assert.Contains("Telerik.WinControls.Analytics 2014.3.1104.40", host.References(created));
-        }
-
-        [Fact]
         public void ToolboxConfiguratorAddsAVersionTabRegistersTheFolderAndKnowsItNextTime()
         {
             using (WizardHost.Drive(form => form.Finish()))
