@@ -204,9 +204,10 @@ namespace VSPackageExample
             {
                 // The entry wizard shows the new-project wizard; the driver walks it with analytics left on.
                 var entryWizard = new VSTemplateEntryPointWizard();
+                string projectName = "New" + language + "App";
                 var replacements = new Dictionary<string, string>
                 {
-                    { "$targetframeworkversion$", "4.8" }, { "$Language$", language }, { "$safeprojectname$", "New" + language + "App" },
+                    { "$targetframeworkversion$", "4.8" }, { "$Language$", language }, { "$safeprojectname$", projectName },
                 };
                 if (!RunWizard("new-project entry wizard (" + language + ")", () => entryWizard.RunStarted(dte, replacements, WizardRunKind.AsMultiProject,
                     new object[] { @"Templates\RadWinFormsApp.vstemplate|{FAE04EC0-301F-11D3-BF4B-00C04F79EFBC}" })))
@@ -222,7 +223,7 @@ namespace VSPackageExample
                 projectWizard.RunStarted(dte, parameters, WizardRunKind.AsNewProject, new object[0]);
                 Console.WriteLine("    project-generation wizard merged: $targetframeworkversion$ {0}; $analyticssourcecode$ {1}", parameters["$targetframeworkversion$"],
                     parameters.ContainsKey("$analyticssourcecode$") ? "arrived" : "missing");
-                ProjectStandIn created = dte.Solution.AddProject(ProjectStandIn.WinFormsApplication(replacements["$safeprojectname$"], Path.Combine(solutionDir, replacements["$safeprojectname$"])));
+                ProjectStandIn created = dte.Solution.AddProject(ProjectStandIn.WinFormsApplication(projectName, Path.Combine(solutionDir, projectName)));
                 projectWizard.ProjectFinishedGenerating(created);
                 if (RunWizard("entry wizard's RunFinished", entryWizard.RunFinished))
                 {
@@ -236,7 +237,7 @@ namespace VSPackageExample
             foreach (Project selection in new[] { forms, null })
             {
                 dte.SelectProjects(selection == null ? new Project[0] : new[] { selection });
-                string[] items = selection == null ? null : ItemNames(forms), references = selection == null ? null : ReferenceNames(forms);
+                string[] items = ItemNames(forms), references = ReferenceNames(forms);
                 if (RunWizard("item template wizard (" + (selection == null ? "no project selected" : selection.Name) + ")",
                     () => new VSItemTemplateWizard().RunStarted(dte, itemParameters, WizardRunKind.AsNewItem, new object[0])) && selection != null)
                 {
@@ -277,8 +278,7 @@ namespace VSPackageExample
 
         static string TelerikReferences(Project project)
         {
-            return string.Join(", ", ((ProjectStandIn)project).VSProject.References.Cast<VSLangProj.Reference>()
-                .Where(r => r.Name.StartsWith("Telerik")).Select(r => r.Name + " " + r.Version));
+            return string.Join(", ", ReferenceNames((ProjectStandIn)project).Where(r => r.StartsWith("Telerik")));
         }
 
         static KeyValuePair<string, int> Cmd(string name, int id)
