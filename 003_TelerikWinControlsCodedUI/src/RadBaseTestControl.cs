@@ -586,11 +586,11 @@ namespace Telerik.WinControls.CodedUI
                         UITestPropertyAttributes.Readable));
 
                     propertyDescriptors.Add(PropertyNames.ReadOnly,
-                        new UITestPropertyDescriptor(typeof(string),
+                        new UITestPropertyDescriptor(typeof(bool),
                         UITestPropertyAttributes.Readable));
 
                     propertyDescriptors.Add(PropertyNames.Text,
-                        new UITestPropertyDescriptor(typeof(bool),
+                        new UITestPropertyDescriptor(typeof(string),
                         UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
 
                 }
@@ -698,7 +698,7 @@ namespace Telerik.WinControls.CodedUI
                         UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
 
                     propertyDescriptors.Add(PropertyNames.ItemsCount,
-                        new UITestPropertyDescriptor(typeof(bool),
+                        new UITestPropertyDescriptor(typeof(int),
                         UITestPropertyAttributes.Readable));
 
                     propertyDescriptors.Add(PropertyNames.HasChildNodes,
@@ -828,7 +828,7 @@ namespace Telerik.WinControls.CodedUI
 
                     propertyDescriptors.Add(PropertyNames.SelectedItem,
                         new UITestPropertyDescriptor(typeof(string),
-                        UITestPropertyAttributes.Readable));
+                        UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
 
                 }
                 return propertyDescriptors;

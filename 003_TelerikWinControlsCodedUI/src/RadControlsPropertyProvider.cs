@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Input;
 
 namespace Telerik.WinControls.CodedUI
@@ -272,7 +273,9 @@ namespace Telerik.WinControls.CodedUI
                                 Keyboard.SendKeys("{Home}");
                                 Keyboard.SendKeys("{End}", ModifierKeys.Shift);
                                 Keyboard.SendKeys("{Delete}");
-                                Keyboard.SendKeys(propertyValue.ToString());
+                                // Braces make the characters that SendKeys reads as modifiers, groups or key
+                                // names type as themselves.
+                                Keyboard.SendKeys(Regex.Replace(propertyValue.ToString(), @"[+^%~(){}\[\]]", "{$0}"));
                             }
                             catch (Microsoft.VisualStudio.TestTools.UITest.Extension.UITestControlNotFoundException)
                             {
@@ -285,7 +288,7 @@ namespace Telerik.WinControls.CodedUI
                                 Keyboard.SendKeys("{Home}");
                                 Keyboard.SendKeys("{End}", ModifierKeys.Shift);
                                 Keyboard.SendKeys("{Delete}");
-                                Keyboard.SendKeys(propertyValue.ToString());
+                                Keyboard.SendKeys(Regex.Replace(propertyValue.ToString(), @"[+^%~(){}\[\]]", "{$0}"));
                             }
                         }
                         else
@@ -346,9 +349,7 @@ namespace Telerik.WinControls.CodedUI
             if (i != -1)
             {
                 i += pattern.Length;
-                // Searching from i + 1 skips the first character of the name, so a quote there is
-                // taken as part of the name and not as its end.
-                int j = s.IndexOf('\'', i + 1);
+                int j = s.IndexOf('\'', i);
                 if (j != -1)
                 {
                     return s.Substring(i, j - i);
@@ -397,9 +398,11 @@ namespace Telerik.WinControls.CodedUI
         {
             // WriteEntry needs the source to be registered, or rights to create it, on this
             // machine.
-            EventLog log = new EventLog();
-            log.Source = source;
-            log.WriteEntry(text, EventLogEntryType.FailureAudit);
+            using (EventLog log = new EventLog())
+            {
+                log.Source = source;
+                log.WriteEntry(text, EventLogEntryType.FailureAudit);
+            }
         }
 
         private UITestControl GetCopiedControl(UITestControl control)

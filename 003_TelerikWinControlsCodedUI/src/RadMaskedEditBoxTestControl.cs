@@ -145,12 +145,12 @@ namespace Telerik.WinControls.CodedUI
 
                     // Each entry pairs a name with a type and access flags. A duplicate name makes
                     // Add throw ArgumentException.
-                    propertyDescriptors.Add(PropertyNames.MaxLength, new UITestPropertyDescriptor(typeof(String), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add(PropertyNames.MaxLength, new UITestPropertyDescriptor(typeof(Int32), UITestPropertyAttributes.Readable));
                     propertyDescriptors.Add(PropertyNames.SelectionStart, new UITestPropertyDescriptor(typeof(Int32), UITestPropertyAttributes.Readable));
                     propertyDescriptors.Add(PropertyNames.SelectedText, new UITestPropertyDescriptor(typeof(String), UITestPropertyAttributes.Readable));
                     propertyDescriptors.Add(PropertyNames.Mask, new UITestPropertyDescriptor(typeof(String), UITestPropertyAttributes.Readable));
-                    propertyDescriptors.Add(PropertyNames.ReadOnly, new UITestPropertyDescriptor(typeof(String), UITestPropertyAttributes.Readable));
-                    propertyDescriptors.Add(PropertyNames.Text, new UITestPropertyDescriptor(typeof(Boolean), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
+                    propertyDescriptors.Add(PropertyNames.ReadOnly, new UITestPropertyDescriptor(typeof(Boolean), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add(PropertyNames.Text, new UITestPropertyDescriptor(typeof(String), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
                     // SelectionEnd is added last. Dictionary lookups do not depend on the order
                     // entries were added.
                     propertyDescriptors.Add(PropertyNames.SelectionEnd, new UITestPropertyDescriptor(typeof(Int32), UITestPropertyAttributes.Readable));

@@ -71,7 +71,7 @@ namespace Telerik.WinControls.CodedUI
 
                     // Keys are literal strings, and the case-insensitive comparer ignores their
                     // case on lookup.
-                    propertyDescriptors.Add("ItemsCount", new UITestPropertyDescriptor(typeof(Boolean), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add("ItemsCount", new UITestPropertyDescriptor(typeof(Int32), UITestPropertyAttributes.Readable));
                     propertyDescriptors.Add("HasChildNodes", new UITestPropertyDescriptor(typeof(Boolean), UITestPropertyAttributes.Readable));
                     propertyDescriptors.Add("Text", new UITestPropertyDescriptor(typeof(String), UITestPropertyAttributes.Readable));
                 }

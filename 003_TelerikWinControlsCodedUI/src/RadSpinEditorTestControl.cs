@@ -108,10 +108,10 @@ namespace Telerik.WinControls.CodedUI
                     // Lookups ignore case.
                     propertyDescriptors = new Dictionary<string, UITestPropertyDescriptor>(StringComparer.OrdinalIgnoreCase);
 
-                    propertyDescriptors.Add(PropertyNames.Maximum, new UITestPropertyDescriptor(typeof(Double), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
-                    propertyDescriptors.Add(PropertyNames.Minimum, new UITestPropertyDescriptor(typeof(Double), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
+                    propertyDescriptors.Add(PropertyNames.Maximum, new UITestPropertyDescriptor(typeof(Decimal), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
+                    propertyDescriptors.Add(PropertyNames.Minimum, new UITestPropertyDescriptor(typeof(Decimal), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
                     propertyDescriptors.Add(PropertyNames.Value, new UITestPropertyDescriptor(typeof(Decimal), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
-                    propertyDescriptors.Add(PropertyNames.Increment, new UITestPropertyDescriptor(typeof(Double), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
+                    propertyDescriptors.Add(PropertyNames.Increment, new UITestPropertyDescriptor(typeof(Decimal), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
                 }
 
                 return propertyDescriptors;

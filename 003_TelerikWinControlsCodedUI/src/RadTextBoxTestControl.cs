@@ -126,17 +126,14 @@ namespace Telerik.WinControls.CodedUI
                 {
                     propertyDescriptors = new Dictionary<string, UITestPropertyDescriptor>(StringComparer.OrdinalIgnoreCase);
                     propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.LineCount, new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
-                    // The descriptor types here do not always match the property types. MaxLength
-                    // is described as string but read as int, IsPassword and ReadOnly as string
-                    // but read as bool, and Text as bool but read as string.
-                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.MaxLength, new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.IsProperty));
+                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.MaxLength, new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
                     propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.SelectionStart, new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
                     propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.SelectionText, new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.IsPassword, new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.ReadOnly, new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.IsProperty));
+                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.IsPassword, new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.IsProperty));
+                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.ReadOnly, new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.IsProperty));
                     // Text is the only entry marked settable, yet this class exposes no setter for
                     // it.
-                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.Text, new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.IsProperty | UITestPropertyAttributes.IsSettable));
+                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.Text, new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.IsProperty | UITestPropertyAttributes.IsSettable));
                     propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.SelectionEnd, new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
                 }
                 return propertyDescriptors;

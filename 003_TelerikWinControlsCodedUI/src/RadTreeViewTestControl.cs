@@ -32,7 +32,7 @@ namespace Telerik.WinControls.CodedUI
         }
         #region Properties
         /// <summary>
-        /// The descriptor lists this as bool even though the getter casts the value to string.
+        /// The getter casts the value to string, the type the descriptor lists.
         /// </summary>
         public virtual string TreeViewXml
         {
@@ -69,7 +69,7 @@ namespace Telerik.WinControls.CodedUI
                 if ((propertyDescriptors == null))
                 {
                     propertyDescriptors = new Dictionary<string, UITestPropertyDescriptor>(StringComparer.OrdinalIgnoreCase);
-                    propertyDescriptors.Add("TreeViewXml", new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.IsProperty));
+                    propertyDescriptors.Add("TreeViewXml", new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.IsProperty));
                     propertyDescriptors.Add("ItemsCount", new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
                 }
                 return propertyDescriptors;

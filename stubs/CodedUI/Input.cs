@@ -4,6 +4,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using System.Windows.Input;
 
@@ -72,9 +73,45 @@ namespace Microsoft.VisualStudio.TestTools.UITesting
                     box.SelectedText = string.Empty;
                     break;
                 default:
-                    box.SelectedText = text;
+                    box.SelectedText = Typed(text);
                     break;
             }
+        }
+
+        /// <summary>The characters keys type: {x} is the key x or a named key, which types nothing; + ^ % hold
+        /// Shift, Ctrl or Alt for the next key or (group), and only Shift types, in upper case; ~ is Enter.</summary>
+        private static string Typed(string keys)
+        {
+            StringBuilder typed = new StringBuilder();
+            string modifiers = "", group = "";
+            for (int i = 0; i < keys.Length; i++)
+            {
+                string key = keys[i].ToString();
+                if ("+^%".Contains(key))
+                {
+                    modifiers += key;
+                    continue;
+                }
+                if (key == "(" || key == ")")
+                {
+                    group = key == "(" ? modifiers : "";
+                    modifiers = "";
+                    continue;
+                }
+                if (key == "{")
+                {
+                    int end = keys.IndexOf('}', i + 2);
+                    key = keys.Substring(i + 1, end - i - 1);
+                    i = end;
+                }
+                else if (key == "~")
+                    key = "Enter";
+                string held = modifiers + group;
+                modifiers = "";
+                if (key.Length == 1 && !held.Contains("^") && !held.Contains("%"))
+                    typed.Append(held.Contains("+") ? key.ToUpperInvariant() : key);
+            }
+            return typed.ToString();
         }
     }
 }

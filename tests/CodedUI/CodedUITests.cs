@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.VisualStudio.TestTools.UITest.Common;
 using Microsoft.VisualStudio.TestTools.UITest.Extension;
@@ -107,11 +109,22 @@ namespace Tests.CodedUI
         public void ProviderSetsCellTextThroughItsEditorAndOtherValuesThroughTheControl()
         {
             UITestControl gridCell = Wrap(c => new UITestControl(c), "cell");
-            provider.SetPropertyValue(gridCell, "Text", "42");
+            provider.SetPropertyValue(gridCell, "Text", "{1+2} (50%)");
             provider.SetPropertyValue(Wrap(c => new RadButtonTestControl(c), "okButton"), "Text", "Apply");
 
-            Assert.Equal("42", editor.Text);
+            Assert.Equal("{1+2} (50%)", editor.Text);
             Assert.Equal("Apply", button.Text);
+        }
+
+        [Fact]
+        public void DescriptorsGiveTheTypesTheWrappersRead()
+        {
+            foreach (Type wrapper in new[] { typeof(RadMaskedEditBoxTestControl), typeof(RadMenuTestControl), typeof(RadSpinEditorTestControl), typeof(RadTextBoxTestControl) })
+            {
+                var descriptors = (Dictionary<string, UITestPropertyDescriptor>)wrapper.GetProperty("PropertyDescriptors", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                foreach (KeyValuePair<string, UITestPropertyDescriptor> descriptor in descriptors)
+                    Assert.Equal(wrapper.GetProperty(descriptor.Key).PropertyType, descriptor.Value.DataType);
+            }
         }
 
         [Fact]
