@@ -1830,6 +1830,8 @@ public class RibbonAndBackstageViewForm : Telerik.WinControls.UI.RadRibbonForm
 
     private void RibbonAndBackstageViewForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
     {
+        if (e.CloseReason != System.Windows.Forms.CloseReason.UserClosing)
+            return;
         e.Cancel = true;
         this.isShown = false;
         this.parentForm.SetDesktopAlertVisibility();
