@@ -111,12 +111,12 @@ namespace Telerik.WinControls.CodedUI
 
                         // A click on a list item is recorded as setting its value to true, meaning
                         // selected.
-                        var wholeGridEditAction = new SetValueAction(firstAction.UIElement, true);
-                        wholeGridEditAction.ValueAsString = "true";
-                        wholeGridEditAction.Value = true;
-                        wholeGridEditAction.Comment = "Select ListItem";
-                        wholeGridEditAction.AdditionalInfo = "Aggregated";
-                        actionStack.Push(wholeGridEditAction);
+                        var selectListItemAction = new SetValueAction(firstAction.UIElement, true);
+                        selectListItemAction.ValueAsString = "true";
+                        selectListItemAction.Value = true;
+                        selectListItemAction.Comment = "Select ListItem";
+                        selectListItemAction.AdditionalInfo = "Aggregated";
+                        actionStack.Push(selectListItemAction);
                     }
                     else if (firstAction.UIElement.TechnologyName == "TPF" && firstAction.UIElement.ControlTypeName == UITesting.ControlType.Cell.Name)
                     {
@@ -168,11 +168,11 @@ namespace Telerik.WinControls.CodedUI
                 return false;
             }
 
-            var thirdAction = actionStack.Peek(1) as SetValueAction;
-            if (firstAction != null && thirdAction != null)
+            var belowSetValueAction = actionStack.Peek(1) as SetValueAction;
+            if (firstAction != null && belowSetValueAction != null)
             {
                 if (firstAction.UIElement != null && firstAction.UIElement.ControlTypeName == UITesting.ControlType.Edit.Name &&
-                    thirdAction.UIElement != null && thirdAction.UIElement.ControlTypeName == UITesting.ControlType.Cell.Name)
+                    belowSetValueAction.UIElement != null && belowSetValueAction.UIElement.ControlTypeName == UITesting.ControlType.Cell.Name)
                 {
                     actionStack.Pop();
                     var secondAction = actionStack.Pop();

@@ -357,8 +357,8 @@ namespace Telerik.WinControls.CodedUI
             }
             // Assumes NativeElement is an object array whose first entry may be an IAccessible;
             // any other shape throws InvalidCastException.
-            object[] pRequest = ((object[])uiTestControl.NativeElement);
-            IAccessible accessible = pRequest[0] as IAccessible;
+            object[] nativeElement = ((object[])uiTestControl.NativeElement);
+            IAccessible accessible = nativeElement[0] as IAccessible;
             if (accessible != null)
                 return accessible.get_accName(Missing.Value);
             return "";

@@ -60,7 +60,7 @@ namespace Telerik.WinControls.CodedUI
                 if ((propertyDescriptors == null))
                 {
                     propertyDescriptors = new Dictionary<string, UITestPropertyDescriptor>(StringComparer.OrdinalIgnoreCase);
-                    propertyDescriptors.Add("Text", new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.IsProperty | UITestPropertyAttributes.IsSettable));
+                    propertyDescriptors.Add("Text", new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
                 }
                 return propertyDescriptors;
             }

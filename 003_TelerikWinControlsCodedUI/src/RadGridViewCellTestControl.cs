@@ -119,12 +119,12 @@ namespace Telerik.WinControls.CodedUI
                 if ((propertyDescriptors == null))
                 {
                     propertyDescriptors = new Dictionary<string, UITestPropertyDescriptor>(StringComparer.OrdinalIgnoreCase);
-                    propertyDescriptors.Add("ForeColor", new UITestPropertyDescriptor(typeof(System.Drawing.Color), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add("BackColor", new UITestPropertyDescriptor(typeof(System.Drawing.Color), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add("Text", new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.IsProperty | UITestPropertyAttributes.IsSettable));
-                    propertyDescriptors.Add("Selected", new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.IsProperty | UITestPropertyAttributes.IsSettable));
-                    propertyDescriptors.Add("RowIndex", new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add("ColumnIndex", new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
+                    propertyDescriptors.Add("ForeColor", new UITestPropertyDescriptor(typeof(System.Drawing.Color), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add("BackColor", new UITestPropertyDescriptor(typeof(System.Drawing.Color), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add("Text", new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
+                    propertyDescriptors.Add("Selected", new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
+                    propertyDescriptors.Add("RowIndex", new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add("ColumnIndex", new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.Readable));
                 }
                 return propertyDescriptors;
             }

@@ -70,9 +70,9 @@ namespace Telerik.WinControls.CodedUI
                 if ((propertyDescriptors == null))
                 {
                     propertyDescriptors = new Dictionary<string, UITestPropertyDescriptor>(StringComparer.OrdinalIgnoreCase);
-                    propertyDescriptors.Add("CellCount", new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add("Selected", new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add("RowIndex", new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
+                    propertyDescriptors.Add("CellCount", new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add("Selected", new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add("RowIndex", new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.Readable));
                 }
                 return propertyDescriptors;
             }

@@ -14,7 +14,7 @@ namespace Telerik.WinControls.CodedUI
     /// </summary>
     public class RadMaskedEditBoxTestControl : RadBaseTestControl
     {
-        #region ~
+        #region Fields
         /// <summary>
         /// Public and static, so every instance and any outside code share this single map.
         /// </summary>

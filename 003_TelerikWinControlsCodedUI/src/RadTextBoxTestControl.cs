@@ -125,16 +125,16 @@ namespace Telerik.WinControls.CodedUI
                 if ((propertyDescriptors == null))
                 {
                     propertyDescriptors = new Dictionary<string, UITestPropertyDescriptor>(StringComparer.OrdinalIgnoreCase);
-                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.LineCount, new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.MaxLength, new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.SelectionStart, new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.SelectionText, new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.IsPassword, new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.ReadOnly, new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.IsProperty));
+                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.LineCount, new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.MaxLength, new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.SelectionStart, new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.SelectionText, new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.IsPassword, new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.ReadOnly, new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.Readable));
                     // Text is the only entry marked settable, yet this class exposes no setter for
                     // it.
-                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.Text, new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.IsProperty | UITestPropertyAttributes.IsSettable));
-                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.SelectionEnd, new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
+                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.Text, new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
+                    propertyDescriptors.Add(RadTextBoxTestControl.PropertyNames.SelectionEnd, new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.Readable));
                 }
                 return propertyDescriptors;
             }

@@ -134,12 +134,12 @@ namespace Telerik.WinControls.CodedUI
                 if ((propertyDescriptors == null))
                 {
                     propertyDescriptors = new Dictionary<string, UITestPropertyDescriptor>(StringComparer.OrdinalIgnoreCase);
-                    propertyDescriptors.Add("Expanded", new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.IsProperty | UITestPropertyAttributes.IsSettable));
-                    propertyDescriptors.Add("Selected", new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.IsProperty | UITestPropertyAttributes.IsSettable));
-                    propertyDescriptors.Add("Text", new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.IsProperty | UITestPropertyAttributes.IsSettable));
-                    propertyDescriptors.Add("HasChildNodes", new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add("Checked", new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add("CheckState", new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.IsProperty));
+                    propertyDescriptors.Add("Expanded", new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
+                    propertyDescriptors.Add("Selected", new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
+                    propertyDescriptors.Add("Text", new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.Readable | UITestPropertyAttributes.Writable));
+                    propertyDescriptors.Add("HasChildNodes", new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add("Checked", new UITestPropertyDescriptor(typeof(bool), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add("CheckState", new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.Readable));
                 }
                 return propertyDescriptors;
             }

@@ -69,8 +69,8 @@ namespace Telerik.WinControls.CodedUI
                 if ((propertyDescriptors == null))
                 {
                     propertyDescriptors = new Dictionary<string, UITestPropertyDescriptor>(StringComparer.OrdinalIgnoreCase);
-                    propertyDescriptors.Add("TreeViewXml", new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.IsProperty));
-                    propertyDescriptors.Add("ItemsCount", new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.IsProperty));
+                    propertyDescriptors.Add("TreeViewXml", new UITestPropertyDescriptor(typeof(string), UITestPropertyAttributes.Readable));
+                    propertyDescriptors.Add("ItemsCount", new UITestPropertyDescriptor(typeof(int), UITestPropertyAttributes.Readable));
                 }
                 return propertyDescriptors;
             }

@@ -13,9 +13,7 @@ namespace Microsoft.VisualStudio.TestTools.UITesting
         None = 0,
         Readable = 1,
         Writable = 2,
-        Searchable = 4,
-        IsProperty = Readable,
-        IsSettable = Writable
+        Searchable = 4
     }
 
     public class UITestPropertyDescriptor
