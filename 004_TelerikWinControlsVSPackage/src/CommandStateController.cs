@@ -117,9 +117,7 @@ namespace Telerik.WinControls.VSPackage
                     return csr.GetCommandState(CommandType.CreateScenarioContext);
 
                 case CommandIds.CommandName.LaunchStyleBuilder:
-                    // This command is a product-specific type cast into the shared command type
-                    // enum, so its value must not collide with the shared values.
-                    return csr.GetCommandState((CommandType)WinCommandType.LaunchStyleBuilder);
+                    return csr.GetCommandState(WinCommandType.LaunchStyleBuilder);
 
                 // Unlisted ids are hidden and disabled rather than left unknown.
                 default:

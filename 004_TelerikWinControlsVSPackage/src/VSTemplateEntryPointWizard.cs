@@ -78,8 +78,7 @@ namespace Telerik.WinControls.VSPackage
         /// </summary>
         protected override Project GetCreatedProject()
         {
-            Project currentProject = VSTemplateWizard.GetProject();
-            return currentProject;
+            return VSTemplateWizard.GetProject();
         }
 
         /// <summary>

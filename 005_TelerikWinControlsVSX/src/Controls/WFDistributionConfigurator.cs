@@ -31,7 +31,7 @@ namespace Telerik.WinControls.VSX.Controls
 
         protected override IAssemblyFilter GetAssemblyFilter()
         {
-            var assemblyFilter = new CompositeAssemblyFilter
+            return new CompositeAssemblyFilter
             {
                 AssemblyFilters =
                     {
@@ -39,8 +39,6 @@ namespace Telerik.WinControls.VSX.Controls
                         new SupportedTargetRuntimeFilter(targetFramework)
                     }
             };
-
-            return assemblyFilter;
         }
     }
 }

@@ -58,8 +58,7 @@ namespace Telerik.WinControls.VSX.Controls
         {
             if (propertyName == WFEnableAnalyticsCheckBox.UpdatedRequiredReferencesKey)
             {
-                var updatedRequiredReferences = this.GetUpdatedRequiredReferences();
-                return updatedRequiredReferences;
+                return this.GetUpdatedRequiredReferences();
             }
 
             return base.GetPropertyValue(propertyName);
@@ -95,8 +94,7 @@ namespace Telerik.WinControls.VSX.Controls
                 this.RemoveAnalyticsComponentsNames(requiredReferencesNames);
             }
 
-            var updatedRequiredReferences = string.Join(WFEnableAnalyticsCheckBox.RequiredDistributionReferencesSeparator.ToString(), requiredReferencesNames.ToArray());
-            return updatedRequiredReferences;
+            return string.Join(WFEnableAnalyticsCheckBox.RequiredDistributionReferencesSeparator.ToString(), requiredReferencesNames.ToArray());
         }
 
         private void AddAnalyticsComponentsNames(System.Collections.Generic.List<string> requiredReferencesNames)

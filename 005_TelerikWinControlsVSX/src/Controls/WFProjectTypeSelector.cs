@@ -43,8 +43,7 @@ namespace Telerik.WinControls.VSX.Controls
         {
             var isSupported = base.CheckAdditionalTypesSupported(mainAssemblyLoadInfo);
 
-            var isSupportedTargetFramework = isSupported && targetFrameworkVersionIsSupported;
-            return isSupportedTargetFramework;
+            return isSupported && targetFrameworkVersionIsSupported;
         }
     }
 }

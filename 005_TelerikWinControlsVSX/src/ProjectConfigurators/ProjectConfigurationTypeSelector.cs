@@ -86,14 +86,14 @@ namespace Telerik.WinControls.VSX.ProjectConfigurators
         /// </summary>
         public ProjectConfigurationType ProjectUpgrade(IPropertyDataDictionary additionalPreWizardData)
         {
-            IScenarioDef convertScenario = GetScenario(context.Configuration.ProjectManagementFolders.Upgrade);
+            IScenarioDef upgradeScenario = GetScenario(context.Configuration.ProjectManagementFolders.Upgrade);
 
             IPropertyDataDictionary preWizardData = GetProjectUpgradePreWizardData();
 
             Dispatcher.MergePropertyData(preWizardData, additionalPreWizardData);
 
             ProjectConfigurationType type = new ProjectConfigurationType();
-            type.Scenario = convertScenario;
+            type.Scenario = upgradeScenario;
             type.WizardForm = WizardForm.Create("Solution Upgrade Wizard",
                 ProjectResources.UpgradeProject,
                 ProjectResources.WizardFormBackground);
@@ -109,10 +109,10 @@ namespace Telerik.WinControls.VSX.ProjectConfigurators
         /// </summary>
         public ProjectConfigurationType NewProject()
         {
-            IScenarioDef convertScenario = GetScenario(context.Configuration.ProjectManagementFolders.NewProject);
+            IScenarioDef newProjectScenario = GetScenario(context.Configuration.ProjectManagementFolders.NewProject);
 
             ProjectConfigurationType type = new ProjectConfigurationType();
-            type.Scenario = convertScenario;
+            type.Scenario = newProjectScenario;
             type.WizardForm = WizardForm.Create("Project Configuration Wizard",
                 ProjectResources.NewProject,
                 ProjectResources.WizardFormBackground);
@@ -178,12 +178,12 @@ namespace Telerik.WinControls.VSX.ProjectConfigurators
             bool shouldUpdateToolBoxWithNet20 = shouldShowNet20Page && (!shouldShowNet40Page);
             preWizardData["ShouldUpdateToolBoxWithNet20"] = PropertyData.Create(shouldUpdateToolBoxWithNet20.ToString());
 
-            bool shouldUpdateToolBoxWithNet40 = (shouldShowNet20Page) ? false : shouldShowNet40Page;
+            bool shouldUpdateToolBoxWithNet40 = !shouldShowNet20Page && shouldShowNet40Page;
             preWizardData["ShouldUpdateToolBoxWithNet40"] = PropertyData.Create(shouldUpdateToolBoxWithNet40.ToString());
 
             // True when either update flag is set. With both families or none there is no toolbox
             // page, and the validation page is used instead.
-            bool hasToolBoxPage = (shouldUpdateToolBoxWithNet20) ? true : shouldUpdateToolBoxWithNet40;
+            bool hasToolBoxPage = shouldUpdateToolBoxWithNet20 || shouldUpdateToolBoxWithNet40;
             preWizardData["ShouldShowUpdateToolBoxPage"] = PropertyData.Create(hasToolBoxPage.ToString());
 
             // Adding validation page if the wizard doesn't have toolbox page.
@@ -195,7 +195,7 @@ namespace Telerik.WinControls.VSX.ProjectConfigurators
             preWizardData["Net45TargetFramework"] = PropertyData.Create<Version>(TargetFrameworkConstants.Net45Version);
             preWizardData["NetMaximumTargetFramework"] = PropertyData.Create<Version>(TargetFrameworkConstants.NetMaximumSupportedVersion);
 
-            addDistributionToSolutionHelper.CheckSolutionDistribution(preWizardData, context.GetSolutionDirectory(), 160, "SuppressSolutionDistributionReason");
+            addDistributionToSolutionHelper.CheckSolutionDistribution(preWizardData, context.GetSolutionDirectory(), ConfigurationConstants.MaxAllowedSolutionDirectoryLength, "SuppressSolutionDistributionReason");
 
             return preWizardData;
         }
@@ -205,7 +205,7 @@ namespace Telerik.WinControls.VSX.ProjectConfigurators
             var preWizardData = new PropertyDataDictionary();
 
 
-            addDistributionToSolutionHelper.CheckSolutionDistribution(preWizardData, context.GetSolutionDirectory(), 160, "SuppressSolutionDistributionReason");
+            addDistributionToSolutionHelper.CheckSolutionDistribution(preWizardData, context.GetSolutionDirectory(), ConfigurationConstants.MaxAllowedSolutionDirectoryLength, "SuppressSolutionDistributionReason");
 
             return preWizardData;
         }

@@ -69,9 +69,7 @@ namespace Telerik.WinControls.VSX.ProjectConfigurators
         {
             DistributionRedirectionHelper distributionRedirectionHelper = new DistributionRedirectionHelper(context.Project, context.DTE.Version);
 
-            bool distributionIsInstalled = distributionRedirectionHelper.IsDistributionInstalled;
-
-            return distributionIsInstalled;
+            return distributionRedirectionHelper.IsDistributionInstalled;
         }
 
 

@@ -156,8 +156,7 @@ namespace Telerik.WinControls.VSX.TemplateProcessing
         private IScenarioDef GetScenario(string scenarioPath, string scenarioName, IScenarioFolder scenarioFolder)
         {
             ScenarioFolderNavigator navigator = new ScenarioFolderNavigator(scenarioFolder);
-            var scenarioToLaunch = navigator.GetScenario(scenarioPath, scenarioName);
-            return scenarioToLaunch;
+            return navigator.GetScenario(scenarioPath, scenarioName);
         }
     }
 }
